@@ -182,7 +182,7 @@ return "";
 private string __main_percorso_keypress(string var__main_key) {try {
 // Enter in the path field confirms the same way as the OK button.
 if(LCompareEqual(var__main_key,'\r'.ToString(cul))) {
-__main_okana_click();
+__main_okbtn_click();
 System.Windows.Forms.Application.DoEvents();
 }
 return "";

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Telnorel.EnhancedControls;
-using Telnorel.EnhancedStreams;
 using FormLib;
 using Serial;
 namespace Telnorel

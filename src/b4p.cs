@@ -64,7 +64,8 @@ namespace Telnorel {
         this.tdRunning = Thread.CurrentThread;
         // CodeBase is a URI-style string, so the directory part still carries a "file:\" prefix.
         // The six-character Remove strips exactly that prefix. For example, "file:\Program
-        // Files\App" becomes "\Program Files\App".
+        // Files\App" becomes "\Program Files\App". Under Mono on Linux the prefix is "file:/", and
+        // the five-character Remove leaves the rooted path, "file:/opt/app" becoming "/opt/app".
         b4pdir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
         cPPC = "true";
         // cPPC ends as "false" only when the prefix was present and the OS is not Windows CE. It
@@ -73,7 +74,8 @@ namespace Telnorel {
           b4pdir = b4pdir.Remove(0, 6);
           if (Environment.OSVersion.Platform != PlatformID.WinCE)
             cPPC = "false";
-        }
+        } else if (b4pdir.StartsWith("file:/"))
+          b4pdir = b4pdir.Remove(0, 5);
         var__main_args = args;
         autoScale = true;
         initialize();

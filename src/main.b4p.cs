@@ -318,8 +318,8 @@ namespace Telnorel
     		}
     	}
     	/// <summary>
-    	/// Writes six settings lines in a fixed order, then copies the same values into the
-    	/// globals.
+    	/// Writes the form's six settings lines in a fixed order, then colonne and portacom as
+    	/// __main_caricaini read them, and copies the form's values into the globals.
     	/// </summary>
     	string __main_writedata(){
     		try{
@@ -330,6 +330,8 @@ namespace Telnorel
     			((StreamWriter)htStreams["_main_c1"]).WriteLine((__main_checkbox1.Checked.ToString(cul).ToLower(cul)));
     			((StreamWriter)htStreams["_main_c1"]).WriteLine((__main_checkbox2.Checked.ToString(cul).ToLower(cul)));
     			((StreamWriter)htStreams["_main_c1"]).WriteLine((__main_checkbox3.Checked.ToString(cul).ToLower(cul)));
+    			((StreamWriter)htStreams["_main_c1"]).WriteLine(var__main_colonne);
+    			((StreamWriter)htStreams["_main_c1"]).WriteLine(var__main_portacom);
     			// The stream is closed and its key removed, because htStreams.Add throws if
     			// "_main_c1" is still present on the next write or read.
     			if( htStreams.Contains("_main_c1") ){
@@ -647,6 +649,7 @@ namespace Telnorel
     				((StreamWriter)htStreams["_main_c1"]).WriteLine("false");
     				((StreamWriter)htStreams["_main_c1"]).WriteLine("false");
     				((StreamWriter)htStreams["_main_c1"]).WriteLine("true");
+    				((StreamWriter)htStreams["_main_c1"]).WriteLine("0");
     				if( htStreams.Contains("_main_c1") ){
     					((IStream)htStreams["_main_c1"]).Close();
     					htStreams.Remove("_main_c1");
@@ -655,16 +658,16 @@ namespace Telnorel
     			}
     			
     			// The read order fixes the meaning of each line: invfile, dummy, pathfile,
-    			// portacom, showdesc, showdat, descrivi, colonne.
+    			// showdesc, showdat, descrivi, colonne, portacom.
     			htStreams.Add("_main_c1",new CStreamReader(System.IO.Path.Combine(b4pdir, "ordini.ini"),Encoding.UTF8));
     			var__main_invfile = ((((var__main_header=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_header)));
     			var__main_dummy = ((((var__main_sound=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_sound)));
     			var__main_pathfile = ((((var__main_fileord=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_fileord)));
-    			var__main_portacom = ((((var__main_riga4=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga4)));
-    			var__main_showdesc = ((((var__main_riga5=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga5)));
-    			var__main_showdat = ((((var__main_riga6=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga6)));
-    			var__main_descrivi = ((((var__main_riga7=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga7)));
-    			var__main_colonne = ((((var__main_riga8=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga8)));
+    			var__main_showdesc = ((((var__main_riga4=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga4)));
+    			var__main_showdat = ((((var__main_riga5=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga5)));
+    			var__main_descrivi = ((((var__main_riga6=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga6)));
+    			var__main_colonne = ((((var__main_riga7=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga7)));
+    			var__main_portacom = ((((var__main_riga8=((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_riga8)));
     			if( htStreams.Contains("_main_c1") ){
     				((IStream)htStreams["_main_c1"]).Close();
     				htStreams.Remove("_main_c1");
