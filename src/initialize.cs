@@ -89,7 +89,7 @@ namespace Telnorel {
       __main_about = menu("__main_about", __main_ordini.Menu, "?");
       __main_label1 = add(new CEnhancedLabel(this), "__main_label1", __main_ordini, 10, 5, 170, 20, "Gestione ordini");
       __main_image1 = add(new CEnhancedImage(this), "__main_image1", __main_ordini, 190, 5, 40, 40, "");
-      __main_aboutbt = add(new CEnhancedImageButton(this), "__main_aboutbt", __main_ordini, 10, 27, 60, 20, "Info");
+      __main_aboutbt = add(new CEnhancedImageButton(this), "__main_aboutbt", __main_ordini, 10, 25, 60, 25, "Info");
       __main_button1 = add(new CEnhancedImageButton(this), "__main_button1", __main_ordini, 10, 55, 105, 35, "Nuovo ordine");
       __main_button7 = add(new CEnhancedImageButton(this), "__main_button7", __main_ordini, 125, 55, 105, 35, "Ordine cliente");
       __main_button2 = add(new CEnhancedImageButton(this), "__main_button2", __main_ordini, 10, 100, 105, 35, "Modifica ordine");
