@@ -414,7 +414,6 @@ namespace Telnorel {
 								__ordine_table2.dataTable.AcceptChanges();
 							}
 						}
-						return String.Empty;
 					}
 					__ordine_ricalcola();
 				}
