@@ -256,8 +256,12 @@ namespace Telnorel.EnhancedControls {
       dataTable.Rows.Add(row);
     }
 
+    /// <summary>
+    /// Sets the cell's text; a column the table lacks takes nothing, as it reads "".
+    /// </summary>
     public void SetCell(string column, int row, string text) {
-      dataTable.DefaultView[row].Row[column] = text;
+      if (dataTable.Columns.Contains(column))
+        dataTable.DefaultView[row].Row[column] = text;
     }
 
     /// <summary>

@@ -257,7 +257,8 @@ namespace Telnorel {
     }
 
     /// <summary>
-    /// Asks for confirmation, then appends a blank order line. The line's Qta is set to 0.
+    /// Asks for confirmation, then appends a blank order line. The line's Qta is set to 0 and both
+    /// its Prezzo and Totale to "0.00".
     /// </summary>
     private string __ordine_aggiungi_click() {
       string ris = "";
@@ -272,9 +273,11 @@ namespace Telnorel {
 
         this.__ordine_table2.AddRow();
         // The new row is addressed as DefaultView.Count - 1, so this assumes AddRow puts the row
-        // last in the view. If a sort or filter were active, this cell could land on a different
+        // last in the view. If a sort or filter were active, these cells could land on a different
         // row.
         this.__ordine_table2.SetCell("Qta", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), (0 ).ToString(cul));
+        this.__ordine_table2.SetCell("Prezzo", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), "0.00");
+        this.__ordine_table2.SetCell("Totale", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), "0.00");
         return "";
       } catch (Exception exc) {
         this.ShowError(exc, "__ordine_aggiungi_click");

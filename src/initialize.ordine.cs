@@ -5,6 +5,7 @@ namespace Telnorel {
   public partial class b4p {
     private EnhancedControls.CEnhancedImageButton __ordine_aggiungi;
     private EnhancedControls.CEnhancedImageButton __ordine_filtra;
+    private EnhancedControls.CEnhancedImageButton __ordine_stampa;
 
     private void initialize_ordine() {
       __ordine_anagform = form("__ordine_anagform", "Ordine");
@@ -35,9 +36,9 @@ namespace Telnorel {
       __ordine_articoli = add(new CEnhancedImageButton(this), "__ordine_articoli", __ordine_anagform, 5, 234, 73, 30, "Articoli");
       __ordine_ordine = add(new CEnhancedImageButton(this), "__ordine_ordine", __ordine_anagform, 83, 234, 74, 30, "Righe");
       __ordine_sipbtn = add(new CEnhancedImageButton(this), "__ordine_sipbtn", __ordine_anagform, 162, 234, 73, 30, "Tastiera");
-      // The spot at 162, 270 of this row is left for the print button.
       __ordine_esci = add(new CEnhancedImageButton(this), "__ordine_esci", __ordine_anagform, 5, 270, 73, 30, "Esci");
       __ordine_annullaord = add(new CEnhancedImageButton(this), "__ordine_annullaord", __ordine_anagform, 83, 270, 74, 30, "Annulla");
+      __ordine_stampa = add(new CEnhancedImageButton(this), "__ordine_stampa", __ordine_anagform, 162, 270, 73, 30, "Stampa");
 
       __ordine_panel3 = panel("__ordine_panel3", __ordine_anagform, 0, 0, 240, 305);
       __ordine_cmbcolumns = add(new CEnhancedCombo(this), "__ordine_cmbcolumns", __ordine_panel3, 5, 4, 120, 20, "");
@@ -77,6 +78,7 @@ namespace Telnorel {
       AddRuntimeEvent("__ordine_sipbtn", "click", "__ordine_sipbtn_click");
       AddRuntimeEvent("__ordine_esci", "click", "__ordine_esci_click");
       AddRuntimeEvent("__ordine_annullaord", "click", "__ordine_annullaord_click");
+      AddRuntimeEvent("__ordine_stampa", "click", "__ordine_stampa_click");
       AddRuntimeEvent("__ordine_txtfilter", "keypress", "__ordine_txtfilter_keypress");
       AddRuntimeEvent("__ordine_txtfilter", "gotfocus", "__ordine_txtfilter_gotfocus");
       AddRuntimeEvent("__ordine_btnfilter", "click", "__ordine_btnfilter_click");
