@@ -38,10 +38,10 @@ namespace Telnorel {
                     __modif_table2.LoadCSV(__modif_nomefile.Text, var__main_tise[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
                     path1 = __modif_nomefile.Text;
                     var__modif_words = path1.Split("\\".ToCharArray());
-                    // Keeps only the text after the last backslash, so a full path typed by the
-                    // user becomes a bare file name; a name with no backslash is kept whole.
+                    // The order name is the text after the last backslash, so a full path typed by
+                    // the user gives a bare file name; a name with no backslash is kept whole.
                     string lastPart = ((string[])var__modif_words)[(int)(((System.Array)var__modif_words).GetLength(0) - 1)];
-                    path2 = lastPart; __modif_nomefile.Text = lastPart == null ? "" : path2;
+                    path2 = lastPart; __modif_nordine.Text = lastPart == null ? "" : path2;
                     // The header row stores customer code, name, address, city, province and tax
                     // number in the Barcode, Descrizione, Qta, Prezzo, Totale and Note columns, in
                     // that order; saving in __modif_ricalcola writes them back in the same order.

@@ -345,7 +345,14 @@ return "";
 return "";
 }}
 private String __modif_stampabtn_click()
-{try{return "";
+{try{if (htControls["__modif_flib"]!=null) CEnhancedObject.htShemotAzamim.Remove(htControls["__modif_flib"]);
+__modif_flib=new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("modif","stampa.stampaForm"),this);
+htControls["__modif_flib"]=__modif_flib;
+CEnhancedObject.htShemotAzamim[__modif_flib]="__modif_flib";
+__modif_flib.FullScreen(Convert.ToBoolean("True".ToLower(cul)));
+__modif_flib.MinimizeBox=Convert.ToBoolean("False".ToLower(cul));
+__stampa_stampaform.show();
+return "";
 }catch(Exception ex){ShowError(ex,"__modif_stampabtn_click");;
 return "";
 }}
