@@ -61,9 +61,6 @@ contSep=contSep+1;contatore=Convert.ToString(contSep,cul);
  ;
 // This control sequence is sent once per print job, not once per copy.
 __stampao_serial.Output(Convert.ToString('\u001B',cul)+"M"+Convert.ToString('\u0001',cul));
-// The company name is cut to 30 characters before the space and the VAT number are appended.
-intestazione=Other.SubString(var__main_azraso,0,30);
-intestazione=intestazione+" "+var__main_azpiva;
 copia="1";
 numCopie=Convert.ToDouble(Convert.ToString(__stampao_copie.Items[(int)__stampao_copie.SelectedIndex],cul),cul);
 contCopia=Convert.ToDouble(copia,cul);
@@ -79,6 +76,9 @@ if (LCompareEqual(risposta,"7"))
 }
 }
 ;
+// The company name is cut to 30 characters before the space and the VAT number are appended.
+intestazione=Other.SubString(var__main_azraso,0,30);
+intestazione=intestazione+" "+var__main_azpiva;
 __stampao_serial.Output(intestazione+crlf);
 // Every Output is followed by __stampao_pausa. This keeps each write separate from the next.
 __stampao_pausa();
@@ -218,9 +218,6 @@ contSep=contSep+1;contatore=Convert.ToString(contSep,cul);
  ;
  ;
 __stampao_serial.Output(Convert.ToString('\u001B',cul)+"M"+Convert.ToString('\u0001',cul));
-// At 60 columns, the company name and customer code are cut to 48 characters.
-intestazione=Other.SubString(var__main_azraso,0,48);
-intestazione=intestazione+" "+var__main_azpiva;
 copia="1";
 numCopie=Convert.ToDouble(Convert.ToString(__stampao_copie.Items[(int)__stampao_copie.SelectedIndex],cul),cul);
 contCopia=Convert.ToDouble(copia,cul);
@@ -233,6 +230,9 @@ if (LCompareEqual(risposta,"7"))
 }
 }
 ;
+// At 60 columns, the company name and customer code are cut to 48 characters.
+intestazione=Other.SubString(var__main_azraso,0,48);
+intestazione=intestazione+" "+var__main_azpiva;
 __stampao_serial.Output(intestazione+crlf);
 __stampao_pausa();
 __stampao_serial.Output(var__main_azindi+crlf);
