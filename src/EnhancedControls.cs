@@ -273,14 +273,16 @@ namespace Telnorel.EnhancedControls {
 
     /// <summary>
     /// Adds a row for each line of the file, its fields split by the separator. With header the
-    /// first line names the columns: createColumns makes them, replacing the earlier ones, and
-    /// otherwise it is skipped.
+    /// first line names the columns: createColumns makes them, replacing the earlier ones and the
+    /// view's filter and sort, which name them, and otherwise it is skipped.
     /// </summary>
     public void LoadCSV(string file, object separator, bool header, bool createColumns) {
       char sep = Convert.ToString(separator, CultureInfo.InvariantCulture)[0];
       string[] lines = File.ReadAllLines(Path.Combine(program.b4pdir, file));
       DataSource = null;
       if (header && createColumns) {
+        dataTable.DefaultView.RowFilter = "";
+        dataTable.DefaultView.Sort = "";
         dataTable.Clear();
         dataTable.Columns.Clear();
         TableStyles[0].GridColumnStyles.Clear();

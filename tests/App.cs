@@ -88,7 +88,8 @@ namespace Ordini.Tests {
     }
 
     /// <summary>
-    /// Clicks a button, check box, radio button or menu item as the user does.
+    /// Clicks a button, check box, radio button or menu item as the user does: a check box toggles,
+    /// a radio button is checked.
     /// </summary>
     public void Click(string name) {
       object control = Program.htControls[name];
@@ -97,13 +98,8 @@ namespace Ordini.Tests {
           ((MenuItem)control).PerformClick();
         else if (control is Button)
           ((Button)control).PerformClick();
-        else {
-          if (control is CheckBox)
-            ((CheckBox)control).Checked = !((CheckBox)control).Checked;
-          else if (control is RadioButton)
-            ((RadioButton)control).Checked = true;
+        else
           typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
       });
     }
 
