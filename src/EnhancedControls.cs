@@ -281,6 +281,9 @@ namespace Telnorel.EnhancedControls {
       string[] lines = File.ReadAllLines(Path.Combine(program.b4pdir, file));
       DataSource = null;
       if (header && createColumns) {
+        // A filter or sort names the old columns; kept, it breaks adding rows to the new ones.
+        dataTable.DefaultView.RowFilter = "";
+        dataTable.DefaultView.Sort = "";
         dataTable.Clear();
         dataTable.Columns.Clear();
         TableStyles[0].GridColumnStyles.Clear();

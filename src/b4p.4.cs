@@ -759,6 +759,15 @@ namespace Telnorel
         {
             try
             {
+                var__main_fildatab = var__main_pathfile + "Anag.txt";
+                var__main_fildatabitem = var__main_pathfile + "Items.txt";
+                if (htControls["__main_flib"] != null) CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flib"]);
+                __main_flib = new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main", "acqui.anagform"), this);
+                htControls["__main_flib"] = __main_flib;
+                CEnhancedObject.htShemotAzamim[__main_flib] = "__main_flib";
+                __main_flib.FullScreen(bool.Parse("true".ToLower(cul)));
+                __main_flib.MinimizeBox = bool.Parse("false".ToLower(cul));
+                __acqui_anagform.show();
                 return "";
             }
             catch (System.Exception err)

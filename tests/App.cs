@@ -98,9 +98,8 @@ namespace Ordini.Tests {
         else if (control is Button)
           ((Button)control).PerformClick();
         else {
-          if (control is CheckBox)
-            ((CheckBox)control).Checked = !((CheckBox)control).Checked;
-          else if (control is RadioButton)
+          // A check box's OnClick toggles it itself (AutoCheck).
+          if (control is RadioButton)
             ((RadioButton)control).Checked = true;
           typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
