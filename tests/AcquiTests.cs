@@ -133,11 +133,17 @@ namespace Ordini.Tests {
     }
 
     [Fact]
-    public void ConfirmingWithNoCustomerDoesNothing() {
+    public void ConfirmOpensOrderEntryOnlyWithACustomerChosen() {
       using (App app = Open()) {
+        File.WriteAllLines(app.Data + "Items.txt", new[] { "Barcode|Descrizione", "111|Vite" });
         app.Click("__acqui_confermaanag");
         Assert.True(app.Shown("__acqui_anagform"));
         Assert.Equal(3, Column(app, "Codice").Length);
+        Find(app, "Codice", "C02");
+        app.Click("__acqui_confermaanag");
+        Assert.False(app.Shown("__acqui_anagform"));
+        Assert.True(app.Shown("__ordine_anagform"));
+        App.WaitFor(() => app.Run(() => app.Get<CEnhancedTable>("__ordine_table1").dataTable.Rows.Count == 1));
       }
     }
 
