@@ -15,7 +15,7 @@ namespace Telnorel {
       __stampao_col60 = add(new CEnhancedRadioBtn(this), "__stampao_col60", __stampao_stampaform, 170, 30, 65, 20, "60 col.");
       __stampao_label5 = add(new CEnhancedLabel(this), "__stampao_label5", __stampao_stampaform, 5, 58, 40, 18, "Doc.");
       __stampao_tipdoc = add(new CEnhancedCombo(this), "__stampao_tipdoc", __stampao_stampaform, 45, 55, 45, 20, "");
-      __stampao_label6 = add(new CEnhancedLabel(this), "__stampao_label6", __stampao_stampaform, 100, 58, 40, 18, "Numero");
+      __stampao_label6 = add(new CEnhancedLabel(this), "__stampao_label6", __stampao_stampaform, 100, 58, 40, 18, "N.");
       __stampao_ndoc = add(new CEnhancedTextBox(this), "__stampao_ndoc", __stampao_stampaform, 145, 55, 55, 20, "");
       __stampao_label7 = add(new CEnhancedLabel(this), "__stampao_label7", __stampao_stampaform, 5, 83, 55, 18, "Ordine");
       __stampao_nordine = add(new CEnhancedLabel(this), "__stampao_nordine", __stampao_stampaform, 60, 83, 175, 18, "");
