@@ -6,8 +6,7 @@ namespace Telnorel {
     private void initialize_articoli() {
       __articoli_articoform = form("__articoli_articoform", "Articoli");
       __articoli_table1 = add(new CEnhancedTable(this), "__articoli_table1", __articoli_articoform, 0, 0, 240, 200, "");
-      __articoli_panel2 = panel("__articoli_panel2", __articoli_articoform, 0, 200, 240, 120);
-      __articoli_panel2.Visible = true;
+      __articoli_panel2 = add(new CEnhancedPanel(this), "__articoli_panel2", __articoli_articoform, 0, 200, 240, 120, "");
       __articoli_filtra = add(new CEnhancedImageButton(this), "__articoli_filtra", __articoli_panel2, 5, 5, 55, 25, "Filtra");
       __articoli_btnsort = add(new CEnhancedImageButton(this), "__articoli_btnsort", __articoli_panel2, 65, 5, 55, 25, "Ordina");
       __articoli_radiobtn1 = add(new CEnhancedRadioBtn(this), "__articoli_radiobtn1", __articoli_panel2, 125, 7, 55, 20, "Cresc.");
