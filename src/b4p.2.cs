@@ -271,6 +271,7 @@ namespace Telnorel {
 			// b4p - Sub
 			// Sub menu2_click
 			try {
+				__main_button2_click();
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__main_menu2_click");
@@ -463,6 +464,12 @@ namespace Telnorel {
 				__main_flib.MinimizeBox = bool.Parse("false".ToLower(cul));
 				__ordine_anagform.show();
 				__ordine_cocli.Text = "DATI";
+				__ordine_rasoc.Text = "";
+				__ordine_indir.Text = "";
+				__ordine_citta.Text = "";
+				__ordine_prov.Text = "";
+				__ordine_piva.Text = "";
+				__ordine_listi.Text = "";
 				var__main_fildatabitem = var__main_pathfile + "Items.txt";
 				return String.Empty;
 			} catch(Exception ex){

@@ -539,6 +539,12 @@ namespace Telnorel
                 __ordine_anagform.show();
                 // "DATI" is placed in the client code after the order form is shown.
                 __ordine_cocli.Text = "DATI";
+                __ordine_rasoc.Text = __acqui_rasoc.Text;
+                __ordine_indir.Text = __acqui_indir.Text;
+                __ordine_citta.Text = __acqui_citta.Text;
+                __ordine_prov.Text = __acqui_prov.Text;
+                __ordine_piva.Text = __acqui_piva.Text;
+                __ordine_listi.Text = __acqui_listi.Text;
                 __acqui_anagform.close();
                 return "";
             }
@@ -725,6 +731,7 @@ namespace Telnorel
         {
             try
             {
+                __main_button3_click();
                 return "";
             }
             catch (System.Exception err)

@@ -190,6 +190,7 @@ return "";
 return "";
 }}
 private string __main_menu1_click() {try {
+__main_button1_click();
 return "";
 } catch(Exception e){ShowError(e,"__main_menu1_click");return "";
 }}

@@ -475,6 +475,7 @@ namespace Telnorel
 		{
 			try
 			{
+				__main_button5_click ();
 				return "";
 			} catch (Exception e)
 				{

@@ -345,7 +345,9 @@ return "";
 return "";
 }}
 private String __modif_stampabtn_click()
-{try{if (htControls["__modif_flib"]!=null) CEnhancedObject.htShemotAzamim.Remove(htControls["__modif_flib"]);
+{try{if (__modif_table2.dataTable.DefaultView.Count.ToString(cul)=="0") {return "";
+}
+if (htControls["__modif_flib"]!=null) CEnhancedObject.htShemotAzamim.Remove(htControls["__modif_flib"]);
 __modif_flib=new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("modif","stampa.stampaForm"),this);
 htControls["__modif_flib"]=__modif_flib;
 CEnhancedObject.htShemotAzamim[__modif_flib]="__modif_flib";

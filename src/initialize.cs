@@ -81,10 +81,10 @@ namespace Telnorel {
       __main_file = menu("__main_file", __main_ordini.Menu, "File");
       __main_menu1 = menu("__main_menu1", __main_file, "Nuovo ordine");
       __main_menu2 = menu("__main_menu2", __main_file, "Modifica ordine");
-      __main_menu3 = menu("__main_menu3", __main_file, "Articoli");
-      __main_menu4 = menu("__main_menu4", __main_file, "Clienti");
+      __main_menu3 = menu("__main_menu3", __main_file, "Clienti");
+      __main_menu4 = menu("__main_menu4", __main_file, "Articoli");
       __main_menu5 = menu("__main_menu5", __main_file, "Preferenze");
-      __main_menu7 = menu("__main_menu7", __main_file, "Manutenzione");
+      __main_menu7 = menu("__main_menu7", __main_file, "Ordine cliente");
       __main_menu6 = menu("__main_menu6", __main_file, "Esci");
       __main_about = menu("__main_about", __main_ordini.Menu, "?");
       __main_label1 = add(new CEnhancedLabel(this), "__main_label1", __main_ordini, 10, 5, 170, 20, "Gestione ordini");

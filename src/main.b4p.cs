@@ -580,6 +580,7 @@ namespace Telnorel
     	}
     	string __main_menu7_click(){
     		try{
+    			__main_button7_click();
     			return "";
     		}
     		catch(Exception __error){ 
@@ -683,6 +684,7 @@ namespace Telnorel
     	}
     	string __main_menu4_click(){
     		try{
+    			__main_button4_click();
     			return "";
     		}
     		catch(Exception __error){ 

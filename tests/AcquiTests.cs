@@ -133,7 +133,7 @@ namespace Ordini.Tests {
     }
 
     [Fact]
-    public void ConfirmOpensOrderEntryOnlyWithACustomerChosen() {
+    public void ConfirmHandsTheChosenCustomerToOrderEntryAndNuovoOrdineStartsWithNone() {
       using (App app = Open()) {
         File.WriteAllLines(app.Data + "Items.txt", new[] { "Barcode|Descrizione", "111|Vite" });
         app.Click("__acqui_confermaanag");
@@ -144,6 +144,13 @@ namespace Ordini.Tests {
         Assert.False(app.Shown("__acqui_anagform"));
         Assert.True(app.Shown("__ordine_anagform"));
         App.WaitFor(() => app.Run(() => app.Get<CEnhancedTable>("__ordine_table1").dataTable.Rows.Count == 1));
+        string[] labels = { "rasoc", "indir", "citta", "prov", "piva", "listi" };
+        Assert.Equal(new[] { "Bianchi Srl", "Via Po 2", "Torino", "TO", "09876543210", "2" }, labels.Select(l => app.Text("__ordine_" + l)));
+
+        app.Click("__ordine_esci");
+        app.Answer("Yes");
+        app.Click("__main_button1");
+        Assert.All(labels, l => Assert.Equal("", app.Text("__ordine_" + l)));
       }
     }
 

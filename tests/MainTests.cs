@@ -25,6 +25,17 @@ namespace Ordini.Tests {
     }
 
     [Theory]
+    [InlineData("__main_menu1", "__ordine_anagform")]
+    [InlineData("__main_menu7", "__acqui_anagform")]
+    public void MenuItemsOpenWhatTheirButtonsOpen(string menu, string form) {
+      using (App app = new App()) {
+        app.Click(menu);
+        Assert.Equal("Database mancante", app.Answer("OK"));
+        Assert.True(app.Shown(form));
+      }
+    }
+
+    [Theory]
     [InlineData("__main_button6")]
     [InlineData("__main_menu6")]
     public void ExitEndsTheProgram(string control) {

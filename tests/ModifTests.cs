@@ -150,6 +150,17 @@ namespace Ordini.Tests {
     }
 
     [Fact]
+    public void StampabtnWithNoOrderOpensNothing() {
+      using (App app = new App()) {
+        app.Click("__main_button2");
+        Assert.Equal("File mancante", app.Answer("OK"));
+        app.Click("__modif_stampabtn");
+        Assert.False(app.Shown("__stampa_stampaform"));
+        Assert.Null(app.Box());
+      }
+    }
+
+    [Fact]
     public void PrintIn60ColumnsStoresTheNumberArchivesTheOrderAndExitClears() {
       using (App app = Open(prices: true)) {
         string printed = Port(app);
