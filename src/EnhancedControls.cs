@@ -233,6 +233,35 @@ namespace Telnorel.EnhancedControls {
       style.MappingName = dataTable.TableName;
       TableStyles.Add(style);
       DataSource = dataTable.DefaultView;
+      // The grid only shows the rows: they change through the program's subs, not by typing in
+      // a cell or on a new-row line.
+      ReadOnly = true;
+    }
+
+    /// <summary>
+    /// Binds the grid to the view again, so that Mono's DataGrid lays out anew its columns, its
+    /// header row and its rows.
+    /// </summary>
+    private void Bind() {
+      DataSource = null;
+      DataSource = dataTable.DefaultView;
+    }
+
+    /// <summary>
+    /// Shows or hides the header row; Mono's grid does not lay itself out again for it alone.
+    /// </summary>
+    public new bool ColumnHeadersVisible {
+      get { return base.ColumnHeadersVisible; }
+      set { base.ColumnHeadersVisible = value; Bind(); }
+    }
+
+    /// <summary>
+    /// Columns added or a filter set while the grid was hidden show once it is shown.
+    /// </summary>
+    protected override void OnVisibleChanged(EventArgs e) {
+      base.OnVisibleChanged(e);
+      if (Visible)
+        Bind();
     }
 
     public void AddCol(Type type, string name, int width, bool readOnly) {

@@ -25,11 +25,11 @@ namespace Telnorel {
       __acqui_prov = add(new CEnhancedLabel(this), "__acqui_prov", __acqui_anagform, 180, 140, 55, 18, "");
       __acqui_piva = add(new CEnhancedLabel(this), "__acqui_piva", __acqui_anagform, 5, 160, 230, 18, "");
       __acqui_panel1 = panel("__acqui_panel1", __acqui_anagform, 0, 55, 240, 130);
-      __acqui_panel3 = panel("__acqui_panel3", __acqui_anagform, 0, 55, 240, 160);
-      __acqui_table1 = add(new CEnhancedTable(this), "__acqui_table1", __acqui_panel3, 0, 0, 240, 130, "");
-      __acqui_btnsort = add(new CEnhancedImageButton(this), "__acqui_btnsort", __acqui_panel3, 5, 135, 50, 22, "A-Z");
-      __acqui_btnsortdisc = add(new CEnhancedImageButton(this), "__acqui_btnsortdisc", __acqui_panel3, 60, 135, 50, 22, "Z-A");
-      __acqui_trovato = add(new CEnhancedImageButton(this), "__acqui_trovato", __acqui_panel3, 150, 135, 85, 22, "Scegli");
+      __acqui_panel3 = panel("__acqui_panel3", __acqui_anagform, 0, 55, 240, 135);
+      __acqui_table1 = add(new CEnhancedTable(this), "__acqui_table1", __acqui_panel3, 0, 0, 240, 105, "");
+      __acqui_btnsort = add(new CEnhancedImageButton(this), "__acqui_btnsort", __acqui_panel3, 5, 110, 50, 22, "A-Z");
+      __acqui_btnsortdisc = add(new CEnhancedImageButton(this), "__acqui_btnsortdisc", __acqui_panel3, 60, 110, 50, 22, "Z-A");
+      __acqui_trovato = add(new CEnhancedImageButton(this), "__acqui_trovato", __acqui_panel3, 150, 110, 85, 22, "Scegli");
       __acqui_aggiungi = add(new CEnhancedImageButton(this), "__acqui_aggiungi", __acqui_anagform, 5, 220, 55, 25, "Nuova");
       __acqui_rimuovi = add(new CEnhancedImageButton(this), "__acqui_rimuovi", __acqui_anagform, 63, 220, 55, 25, "Togli");
       __acqui_salvafile = add(new CEnhancedImageButton(this), "__acqui_salvafile", __acqui_anagform, 121, 220, 55, 25, "Salva");

@@ -13,8 +13,8 @@ namespace Telnorel {
       __articoli_radiobtn2 = add(new CEnhancedRadioBtn(this), "__articoli_radiobtn2", __articoli_panel2, 180, 7, 55, 20, "Decr.");
       __articoli_radiobtn1.Checked = true;
       __articoli_editable = add(new CEnhancedImageButton(this), "__articoli_editable", __articoli_panel2, 5, 35, 55, 25, "Modifica");
-      __articoli_aggiungi = add(new CEnhancedImageButton(this), "__articoli_aggiungi", __articoli_panel2, 65, 35, 55, 25, "Aggiungi");
-      __articoli_rimuovi = add(new CEnhancedImageButton(this), "__articoli_rimuovi", __articoli_panel2, 125, 35, 55, 25, "Rimuovi");
+      __articoli_aggiungi = add(new CEnhancedImageButton(this), "__articoli_aggiungi", __articoli_panel2, 62, 35, 63, 25, "Aggiungi");
+      __articoli_rimuovi = add(new CEnhancedImageButton(this), "__articoli_rimuovi", __articoli_panel2, 127, 35, 55, 25, "Rimuovi");
       __articoli_recordt = add(new CEnhancedLabel(this), "__articoli_recordt", __articoli_panel2, 185, 40, 50, 20, "Rec: 0");
       __articoli_aprifile = add(new CEnhancedImageButton(this), "__articoli_aprifile", __articoli_panel2, 5, 65, 55, 25, "Apri");
       __articoli_salvafile = add(new CEnhancedImageButton(this), "__articoli_salvafile", __articoli_panel2, 65, 65, 55, 25, "Salva");

@@ -16,9 +16,9 @@ namespace Telnorel {
       __modif_cocli = add(new CEnhancedLabel(this), "__modif_cocli", __modif_anagform, 5, 21, 60, 16, "");
       __modif_rasoc = add(new CEnhancedLabel(this), "__modif_rasoc", __modif_anagform, 70, 21, 165, 16, "");
       __modif_indir = add(new CEnhancedLabel(this), "__modif_indir", __modif_anagform, 5, 39, 230, 16, "");
-      __modif_citta = add(new CEnhancedLabel(this), "__modif_citta", __modif_anagform, 5, 57, 120, 16, "");
-      __modif_prov = add(new CEnhancedLabel(this), "__modif_prov", __modif_anagform, 130, 57, 30, 16, "");
-      __modif_piva = add(new CEnhancedLabel(this), "__modif_piva", __modif_anagform, 165, 57, 70, 16, "");
+      __modif_citta = add(new CEnhancedLabel(this), "__modif_citta", __modif_anagform, 5, 57, 100, 16, "");
+      __modif_prov = add(new CEnhancedLabel(this), "__modif_prov", __modif_anagform, 110, 57, 25, 16, "");
+      __modif_piva = add(new CEnhancedLabel(this), "__modif_piva", __modif_anagform, 140, 57, 95, 16, "");
       __modif_table2 = add(new CEnhancedTable(this), "__modif_table2", __modif_anagform, 5, 77, 230, 120, "");
       __modif_label9 = add(new CEnhancedLabel(this), "__modif_label9", __modif_anagform, 5, 200, 40, 16, "Pezzi");
       __modif_totpezzi = add(new CEnhancedLabel(this), "__modif_totpezzi", __modif_anagform, 45, 200, 60, 16, "");

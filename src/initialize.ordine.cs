@@ -45,12 +45,12 @@ namespace Telnorel {
       __ordine_chklike = add(new CEnhancedCheckBox(this), "__ordine_chklike", __ordine_panel3, 130, 4, 105, 20, "Uguale");
       __ordine_txtfilter = add(new CEnhancedTextBox(this), "__ordine_txtfilter", __ordine_panel3, 5, 28, 155, 20, "");
       __ordine_btnfilter = add(new CEnhancedImageButton(this), "__ordine_btnfilter", __ordine_panel3, 165, 26, 70, 24, "Cerca");
-      __ordine_table1 = add(new CEnhancedTable(this), "__ordine_table1", __ordine_panel3, 5, 54, 230, 176, "");
-      __ordine_btnsort = add(new CEnhancedImageButton(this), "__ordine_btnsort", __ordine_panel3, 5, 234, 73, 30, "A-Z");
-      __ordine_btnsortdisc = add(new CEnhancedImageButton(this), "__ordine_btnsortdisc", __ordine_panel3, 83, 234, 74, 30, "Z-A");
-      __ordine_filtra = add(new CEnhancedImageButton(this), "__ordine_filtra", __ordine_panel3, 162, 234, 73, 30, "Colonne");
-      __ordine_trovato = add(new CEnhancedImageButton(this), "__ordine_trovato", __ordine_panel3, 5, 270, 110, 30, "Prendi");
-      __ordine_annullacerca = add(new CEnhancedImageButton(this), "__ordine_annullacerca", __ordine_panel3, 125, 270, 110, 30, "Chiudi");
+      __ordine_table1 = add(new CEnhancedTable(this), "__ordine_table1", __ordine_panel3, 5, 54, 230, 105, "");
+      __ordine_btnsort = add(new CEnhancedImageButton(this), "__ordine_btnsort", __ordine_panel3, 5, 163, 73, 30, "A-Z");
+      __ordine_btnsortdisc = add(new CEnhancedImageButton(this), "__ordine_btnsortdisc", __ordine_panel3, 83, 163, 74, 30, "Z-A");
+      __ordine_filtra = add(new CEnhancedImageButton(this), "__ordine_filtra", __ordine_panel3, 162, 163, 73, 30, "Colonne");
+      __ordine_trovato = add(new CEnhancedImageButton(this), "__ordine_trovato", __ordine_panel3, 5, 199, 110, 30, "Prendi");
+      __ordine_annullacerca = add(new CEnhancedImageButton(this), "__ordine_annullacerca", __ordine_panel3, 125, 199, 110, 30, "Chiudi");
       __ordine_panel3.BringToFront();
 
       __ordine_panel2 = panel("__ordine_panel2", __ordine_anagform, 0, 0, 240, 305);

@@ -22,8 +22,8 @@ namespace Telnorel {
       __stampa_label8 = add(new CEnhancedLabel(this), "__stampa_label8", __stampa_stampaform, 5, 100, 50, 18, "Cliente");
       __stampa_cocli = add(new CEnhancedLabel(this), "__stampa_cocli", __stampa_stampaform, 55, 100, 80, 18, "");
       __stampa_piva = add(new CEnhancedLabel(this), "__stampa_piva", __stampa_stampaform, 140, 100, 95, 18, "");
-      __stampa_label9 = add(new CEnhancedLabel(this), "__stampa_label9", __stampa_stampaform, 5, 118, 50, 18, "Rag. soc.");
-      __stampa_rasoc = add(new CEnhancedLabel(this), "__stampa_rasoc", __stampa_stampaform, 55, 118, 180, 18, "");
+      __stampa_label9 = add(new CEnhancedLabel(this), "__stampa_label9", __stampa_stampaform, 5, 118, 55, 18, "Rag. soc.");
+      __stampa_rasoc = add(new CEnhancedLabel(this), "__stampa_rasoc", __stampa_stampaform, 60, 118, 175, 18, "");
       __stampa_label10 = add(new CEnhancedLabel(this), "__stampa_label10", __stampa_stampaform, 5, 136, 50, 18, "Indirizzo");
       __stampa_indir = add(new CEnhancedLabel(this), "__stampa_indir", __stampa_stampaform, 55, 136, 180, 18, "");
       __stampa_citta = add(new CEnhancedLabel(this), "__stampa_citta", __stampa_stampaform, 55, 154, 130, 18, "");

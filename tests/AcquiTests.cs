@@ -69,6 +69,7 @@ namespace Ordini.Tests {
         Find(app, "RSociale", "Rossi");
         Assert.True(Visible(app, "__acqui_panel3"));
         Assert.Equal(new[] { "C01", "C03" }, Column(app, "Codice"));
+        Assert.Equal(2, app.Run(() => Table(app).VisibleRowCount));
         Assert.Equal("", app.Text("__acqui_cocli"));
 
         app.Click("__acqui_chklike");
