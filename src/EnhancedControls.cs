@@ -226,16 +226,39 @@ namespace Telnorel.EnhancedControls {
   public class CEnhancedTable : DataGrid, IEnhancedControl {
     public DataTable dataTable = new DataTable("table");
     private readonly b4p program;
+    private int viewRows;
 
     public CEnhancedTable(b4p program) {
       this.program = program;
       DataGridTableStyle style = new DataGridTableStyle();
       style.MappingName = dataTable.TableName;
       TableStyles.Add(style);
+      // Subscribed before the grid binds, so that OnViewChanged runs before the grid's handler.
+      dataTable.DefaultView.ListChanged += OnViewChanged;
       DataSource = dataTable.DefaultView;
       // The grid only shows the rows: they change through the program's subs, not by typing in
-      // a cell or on a new-row line.
+      // a cell or on a new-row line. With no new row to edit, an empty grid that is entered does
+      // not edit a cell.
       ReadOnly = true;
+      dataTable.DefaultView.AllowNew = false;
+    }
+
+    /// <summary>
+    /// When the view gains its first row, binds again before Mono's grid moves to that row, which
+    /// it would otherwise do on its rows of before, failing and from then on ignoring every
+    /// setting of CurrentCell. A new sort or filter is drawn, which Mono's grid leaves undone, and
+    /// an empty view shows no cell's text box.
+    /// </summary>
+    private void OnViewChanged(object sender, System.ComponentModel.ListChangedEventArgs e) {
+      int rows = dataTable.DefaultView.Count;
+      if (viewRows == 0 && rows > 0 && DataSource != null)
+        Bind();
+      viewRows = rows;
+      if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+        Invalidate();
+      if (rows == 0)
+        foreach (DataGridTextBoxColumn column in TableStyles[0].GridColumnStyles)
+          column.TextBox.Visible = false;
     }
 
     /// <summary>

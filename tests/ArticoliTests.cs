@@ -81,6 +81,11 @@ namespace Ordini.Tests {
         app.Click("__articoli_btnfilter");
         Assert.Equal(new[] { "A1|Vite|1.5" }, Rows(app));
         app.Click("__articoli_filtra");
+        app.Type("__articoli_txtfilter", "zzz", "\r");
+        Assert.Empty(Rows(app));
+        Assert.False(Visible(app, "__articoli_pnlfilter"));
+        Assert.True(Visible(app, "__articoli_panel2"));
+        app.Click("__articoli_filtra");
         app.Click("__articoli_annufiltra");
         Assert.False(Visible(app, "__articoli_pnlfilter"));
         Assert.True(Visible(app, "__articoli_panel2"));

@@ -198,6 +198,24 @@ namespace Ordini.Tests {
     }
 
     [Fact]
+    public void RimuoviRemovesTheLineChosenAfterTheFirstWasAddedToTheShownList() {
+      using (App app = Start()) {
+        Open(app);
+        app.Click("__ordine_ordine");
+        app.Click("__ordine_esciedit");
+        foreach (string barcode in new[] { "8001", "8002", "9003" }) {
+          Scan(app, barcode);
+          app.Type("__ordine_quantita", "1", "\r");
+        }
+        app.Click("__ordine_ordine");
+        app.Run(() => app.Get<DataGrid>("__ordine_table2").CurrentCell = new DataGridCell(1, 0));
+        app.Click("__ordine_rimuovi");
+        Assert.Equal("Rimuovere la riga selezionata ? (2)", app.Answer("Yes"));
+        Assert.Equal(new[] { "8001", "9003" }, new[] { Row(app, "__ordine_table2", 0)[0], Row(app, "__ordine_table2", 1)[0] });
+      }
+    }
+
+    [Fact]
     public void EsciSavesTheOrderAnnullaordDropsItAndAnEmptyOrderSavesNothing() {
       using (App app = Start()) {
         Open(app);
