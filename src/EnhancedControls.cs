@@ -246,19 +246,18 @@ namespace Telnorel.EnhancedControls {
     /// <summary>
     /// When the view gains its first row, binds again before Mono's grid moves to that row, which
     /// it would otherwise do on its rows of before, failing and from then on ignoring every
-    /// setting of CurrentCell. A new sort or filter is drawn, which Mono's grid leaves undone, and
-    /// an empty view shows no cell's text box.
+    /// setting of CurrentCell. Each change of the view is drawn, which Mono's grid leaves undone for
+    /// a sort or a changed value, and no cell's text box stays shown over the changed rows with
+    /// the text of before: each cell shows its row's value until a tap shows the box again.
     /// </summary>
     private void OnViewChanged(object sender, System.ComponentModel.ListChangedEventArgs e) {
       int rows = dataTable.DefaultView.Count;
       if (viewRows == 0 && rows > 0 && DataSource != null)
         Bind();
       viewRows = rows;
-      if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
-        Invalidate();
-      if (rows == 0)
-        foreach (DataGridTextBoxColumn column in TableStyles[0].GridColumnStyles)
-          column.TextBox.Visible = false;
+      Invalidate();
+      foreach (DataGridTextBoxColumn column in TableStyles[0].GridColumnStyles)
+        column.TextBox.Visible = false;
     }
 
     /// <summary>

@@ -112,6 +112,10 @@ namespace Ordini.Tests {
         MoveTo(app, 1, 1);
         Assert.Equal("Vite", app.Text("__articoli_txtchange"));
         app.Type("__articoli_txtchange", "Bullone", "\r");
+        Assert.True(app.Run(() => {
+          TextBox box = ((DataGridTextBoxColumn)app.Get<DataGrid>("__articoli_table1").TableStyles[0].GridColumnStyles[1]).TextBox;
+          return !box.Visible || box.Text == "Bullone";
+        }));
         MoveTo(app, 2, 2);
         app.Type("__articoli_txtchange", "3");
         app.Click("__articoli_btnchange");
