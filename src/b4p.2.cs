@@ -543,6 +543,7 @@ namespace Telnorel {
 				if (htStreams.Contains("_main_c1")) { ((IStream)htStreams["_main_c1"]).Close(); htStreams.Remove("_main_c1"); GC.Collect(); }
 				return String.Empty;
 			} catch(Exception ex){
+				if (htStreams.Contains("_main_c1")) { ((IStream)htStreams["_main_c1"]).Close(); htStreams.Remove("_main_c1"); GC.Collect(); }
 				ShowError(ex, "__main_loaddata");
 				return String.Empty;
 			}

@@ -213,9 +213,11 @@ namespace Telnorel {
             double dl0;
             double dl1;
             try {
-                // With no rows there is nothing to total and nothing is saved, so the file on disk
-                // keeps its previous content.
+                // With no rows the totals are zero and nothing is saved, so the file on disk keeps
+                // its previous content.
                 if (__modif_table2.dataTable.DefaultView.Count.ToString(cul) == "0") {
+                    __modif_totordine.Text = "0.00";
+                    __modif_totpezzi.Text = "0";
                     return "";
                 }
 

@@ -81,6 +81,8 @@ namespace Telnorel
             {
                 __stampao_seriale.Items.Clear();
                 __stampao_tipdoc.Items.Clear();
+                __stampao_interpause.Items.Clear();
+                __stampao_copie.Items.Clear();
                 Application.DoEvents();
                 var counterText = "1";
                 // This lists ports "1" to "16". The loop counts in double and keeps the text copy
@@ -177,8 +179,10 @@ namespace Telnorel
                 // uses the VAT as already rounded to two decimals, for example 150.00 + 33.00 =
                 // 183.00.
                 __stampao_totlord.Text = (totlordFormat[0] != 'd' ? (double.Parse(__stampao_totordine.Text, cul) + double.Parse(__stampao_totiva.Text, cul)).ToString(totlordFormat, cul) : ((int)(double.Parse(__stampao_totordine.Text, cul) + double.Parse(__stampao_totiva.Text, cul))).ToString(totlordFormat, cul));
-                // The old serial object's name entry is removed before a new one is created, so
-                // the name table never keeps a stale object. The port starts closed on every show.
+                // The old serial object's port is stopped and its name entry removed before a new
+                // one is created, so no port stays open and the name table never keeps a stale
+                // object. The port starts closed on every show.
+                if (htControls["__stampao_serial"] != null) __stampao_stop_click();
                 if (htControls["__stampao_serial"] != null) CEnhancedObject.htShemotAzamim.Remove(htControls["__stampao_serial"]);
                 __stampao_serial = new Serial.Serial();
                 htControls["__stampao_serial"] = __stampao_serial;
@@ -217,6 +221,7 @@ namespace Telnorel
             }
             catch (System.Exception err)
             {
+                if (htStreams.Contains("_stampao_c1")) { ((IStream)htStreams["_stampao_c1"]).Close(); htStreams.Remove("_stampao_c1"); System.GC.Collect(); }
                 ShowError(err, "__stampao_stampaform_show");
             }
             return "";
@@ -402,6 +407,7 @@ namespace Telnorel
             {
                 if (__ordine_table2.dataTable.DefaultView.Count.ToString(cul) == "0")
                 {
+                    __ordine_totpezzi.Text = "0";
                     return "";
                 }
                 var totalPieces = "0";
@@ -640,6 +646,7 @@ namespace Telnorel
             }
             catch (System.Exception err)
             {
+                if (htStreams.Contains("_main_c1")) { ((IStream)htStreams["_main_c1"]).Close(); htStreams.Remove("_main_c1"); System.GC.Collect(); }
                 ShowError(err, "__main_okana_click");
             }
             return "";

@@ -118,7 +118,11 @@ File.Delete(Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text));
 var__stampao_flagi = "1";
 }
 return "";
-} catch(Exception e){ShowError(e,"__stampao_salvadoc");
+} catch(Exception e){if(htStreams.Contains("_stampao_c1")) {((IStream)htStreams["_stampao_c1"]).Close();
+htStreams.Remove("_stampao_c1");
+GC.Collect();
+}
+ShowError(e,"__stampao_salvadoc");
 return "";
 }}
 private string __main_button9_click() {try {

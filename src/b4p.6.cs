@@ -116,6 +116,7 @@ try {
 	w = "";
 }
 catch (Exception gvVar1) {
+if (htStreams.Contains("_stampa_c1")) { ((IStream)htStreams["_stampa_c1"]).Close(); htStreams.Remove("_stampa_c1"); System.GC.Collect();}
 ShowError(gvVar1,"__stampa_salvadoc");
 w = "";
 }return w;
@@ -388,6 +389,8 @@ string p;
 try {
 	__stampa_seriale.Items.Clear();
 	__stampa_tipdoc.Items.Clear();
+	__stampa_interpause.Items.Clear();
+	__stampa_copie.Items.Clear();
 	System.Windows.Forms.Application.DoEvents();
 	c = "1";
 	d = 16;
@@ -461,6 +464,8 @@ try {
 	// 20.00 gives 120.00. A group separator in the text would make the parse fail for values of
 	// 1000 and more.
 	__stampa_totlord.Text = (b.StartsWith("d") ? ((int)(double.Parse(__stampa_totordine.Text,cul)+double.Parse(__stampa_totiva.Text,cul))).ToString(b,cul) : (double.Parse(__stampa_totordine.Text,cul)+double.Parse(__stampa_totiva.Text,cul)).ToString(b,cul));
+	// An earlier port still open is stopped before its object is replaced.
+	if (htControls["__stampa_serial"]!=null) __stampa_stop_click();
 	if (htControls["__stampa_serial"]!=null) CEnhancedObject.htShemotAzamim.Remove(htControls["__stampa_serial"]);
 	// Port number is the list index +1, opened at 9600 baud, no parity, 8 data bits and 1 stop
 	// bit.
@@ -493,6 +498,7 @@ try {
 	p = "";
 }
 catch (Exception gvVar1) {
+if (htStreams.Contains("_stampa_c1")) { ((IStream)htStreams["_stampa_c1"]).Close(); htStreams.Remove("_stampa_c1"); System.GC.Collect();}
 ShowError(gvVar1,"__stampa_stampaform_show");
 p = "";
 }

@@ -143,6 +143,10 @@ namespace Telnorel
     	string __acqui_rimuovi_click(){
     		string var__risposta = "";
     		try{
+    			// With no rows there is no row to remove.
+    			if( (__acqui_table1.dataTable.DefaultView.Count.ToString(cul)) == "0"){
+    				return "";
+    			}
     			var__risposta = (((int)MessageBox.Show("Rimuovere la riga selezionata ? (" + ((__acqui_table1.CurrentCell.RowNumber) + 1).ToString(cul) + ")","ordini", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul));
     			if( LCompareEqual(var__risposta,"7") == true){
     				return "";

@@ -34,6 +34,8 @@ namespace Ordini.Tests {
         File.WriteAllLines(Path.Combine(App.Dir, "ordini.ini"), new[] { "forse", "false", "\\x\\", "false", "false", "false", "true", "0" });
         app.Click("__main_button5");
         Assert.Contains("__main_loaddata", app.Answer("Yes"));
+        app.Click("__main_okbtn");
+        Assert.False(app.Shown("__main_preferenze"));
       }
     }
 
@@ -99,6 +101,19 @@ namespace Ordini.Tests {
         app.Click("__main_azienda");
         app.Click("__main_annull");
         Assert.False(app.Shown("__main_prefana"));
+      }
+    }
+
+    [Fact]
+    public void CompanySettingsWithNoRateSayTheErrorAndSaveOnceOneIsChosen() {
+      using (App app = new App(azienda: new[] { "Rossi srl", "Via Roma 1", "Milano", "MI", "0123", "", "CC", "|", "false" })) {
+        app.Click("__main_azienda");
+        app.Click("__main_okana");
+        Assert.Contains("__main_okana_click", app.Answer("Yes"));
+        app.Run(() => app.Get<ComboBox>("__main_tipiva").SelectedIndex = 19);
+        app.Click("__main_okana");
+        Assert.False(app.Shown("__main_prefana"));
+        Assert.Equal("20", File.ReadAllLines(Path.Combine(App.Dir, "azienda.ini"))[5]);
       }
     }
 

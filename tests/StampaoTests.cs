@@ -108,6 +108,12 @@ namespace Ordini.Tests {
         Connect(app);
         Assert.Equal("   Connesso", app.Text("__stampao_label2"));
         Assert.Equal(Color.FromArgb(0, 255, 0), Back(app));
+        app.Run(() => app.Get<Form>("__stampao_stampaform").Close());
+        Open(app);
+        Assert.Equal(new[] { 15, 8 }, new[] { "__stampao_interpause", "__stampao_copie" }.Select(n => Items(app, n).Length));
+        Assert.Equal("Disconnesso", app.Text("__stampao_label2"));
+        Connect(app);
+        Assert.Equal("   Connesso", app.Text("__stampao_label2"));
         Assert.Equal("", Printed(app));
         Assert.Equal("Disconnesso", app.Text("__stampao_label2"));
         Assert.Equal(Color.FromArgb(255, 0, 0), Back(app));
