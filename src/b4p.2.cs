@@ -10,7 +10,6 @@ namespace Telnorel {
 	using Telnorel.EnhancedControls;
 
 	public partial class b4p {
-		#region Private
         private string __ordine_btnchange_click() {
 			try {
 				return String.Empty;
@@ -24,9 +23,6 @@ namespace Telnorel {
 
 			int localErr = 0;
 			try {
-
-
-				// Error handling
 				if (err__ordine_btnfilter_click > 0) {
 					// This is the re-entry after a caught exception. The saved local is restored,
 					// the error flag is cleared and the handler ends quietly without calling
@@ -72,8 +68,6 @@ namespace Telnorel {
 				if (localErr > 0) {
 					lastError = ex;
 					err__ordine_btnfilter_click = localErr;
-					// LastError
-					// Resume
 					this.localVars = new string[1] {var__ordine_expr};
 					return __ordine_btnfilter_click();
 				}		
@@ -82,11 +76,7 @@ namespace Telnorel {
 			}
 		}
 		private string __stampao_pausa() {
-			// b4p - Sub
-			// Sub Pausa()
 			try {
-
-
 				// The selected pause entry is parsed as a number of milliseconds. It goes through
 				// double so that decimal text is accepted, then is truncated to int.
 				Thread.Sleep((int)double.Parse(((string)(__stampao_interpause.Items[(int)(double)((ListControl)__stampao_interpause).SelectedIndex]).ToString()), cul));
@@ -97,11 +87,7 @@ namespace Telnorel {
 			}
 		}
 		private string __ordine_barcode_keypress(string var__ordine_key) {
-			// b4p - Sub
-			// Sub barcode_keypress(key)
 			try {
-
-
 				// An empty barcode field never triggers a search.
 				if (((Control)__ordine_barcode).Text == "") {
 					return String.Empty;
@@ -119,11 +105,7 @@ namespace Telnorel {
 			}
 		}
 		private string __ordine_ordine_click() {
-			// b4p - Sub
-			// Sub ordine_click
 			try {
-
-
 				((Control)__ordine_panel2).Visible = bool.Parse("true".ToLower(cul));
 				inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 				return String.Empty;
@@ -133,10 +115,7 @@ namespace Telnorel {
 			}
 		}
 		private string __main_ordini_show() {
-			// b4p - Sub
-			// Sub ordini_show
 			try {
-
 				__main_caricaini();
 				return String.Empty;
 			} catch(Exception ex){
@@ -145,11 +124,7 @@ namespace Telnorel {
 			}
 		}
 		private string __stampa_stop_click() {
-			// b4p - Sub
-			// Sub stop_click
 			try {
-
-
 				// Nothing is closed, and no sound or label change happens, if the port is already
 				// closed or the label already reads "Disconnesso".
 				if (__stampa_serial.PortOpen.ToString(cul).ToLower(cul) == "false") {return String.Empty;}
@@ -166,8 +141,6 @@ namespace Telnorel {
 			}
 		}
 		private string __stampao_col60_click() {
-			// b4p - Sub
-			// Sub col60_click
 			try {
 				return String.Empty;
 			} catch(Exception ex){
@@ -176,11 +149,7 @@ namespace Telnorel {
 			}
 		}
 		private string __articoli_esci_click() {
-			// b4p - Sub
-			// Sub esci_click
 			try {
-
-
 				// AcceptChanges after Clear leaves the table with no rows pending deletion when
 				// the form closes.
 				__articoli_table1.dataTable.Clear();
@@ -194,8 +163,6 @@ namespace Telnorel {
 		}
 		private string __ordine_trovato_click() {
 			try {
-
-
 				__ordine_descrizione.ForeColor = Color.FromArgb(0, 0, 0);
 				inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 				Application.DoEvents();
@@ -218,11 +185,7 @@ namespace Telnorel {
 			}
 		}
 		private string __main_button2_click() {
-			// b4p - Sub
-			// Sub button2_click
 			try {
-
-
 				// The previous FormLib instance is taken out of the name map before a new one
 				// replaces it. This keeps the map from holding a stale entry for "__main_flib".
 				if (htControls["__main_flib"] != null) {
@@ -241,11 +204,8 @@ namespace Telnorel {
 			}
 		}
 		private string __acqui_salvafile_click() {
-			// b4p - Sub
-			// Sub salvafile_click()
 			string var__acqui_nr = String.Empty;
 			try {
-
 				// An empty view has nothing to save, so no prompt is shown.
 				if (((System.Data.DataView)((System.Data.DataTable)__acqui_table1.dataTable).DefaultView).Count.ToString(cul) == "0") {return String.Empty;}
 				var__acqui_nr = ((int)MessageBox.Show("Salvare le modifiche ?", "ordini", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
@@ -268,8 +228,6 @@ namespace Telnorel {
 			}
 		}
 		private string __main_menu2_click() {
-			// b4p - Sub
-			// Sub menu2_click
 			try {
 				__main_button2_click();
 				return String.Empty;
@@ -279,11 +237,7 @@ namespace Telnorel {
 			}
 		}
 		private string __modif_apriordine_click() {
-			// b4p - Sub
-			// Sub apriordine_click
 			try {
-
-
 				__modif_okapri_click();
 				return String.Empty;
 			} catch(Exception ex){
@@ -292,11 +246,7 @@ namespace Telnorel {
 			}
 		}
 		private string __ordine_articoli_click() {
-			// b4p - Sub
-			// Sub articoli_click
 			try {
-
-
 				if (((System.Data.DataColumnCollection)__ordine_table1.dataTable.Columns).Count.ToString(cul) == "0") {
 					return String.Empty;
 				}
@@ -313,11 +263,7 @@ namespace Telnorel {
 			}
 		}
 		private string __ordine_timer1_tick() {
-			// b4p - Sub
-			// Sub timer1_tick
 			try {
-
-
 				// The timer is disabled first so this tick runs only once. It then opens DATI.TXT
 				// as the current order file.
 				__ordine_timer1.Enabled = bool.Parse("false".ToLower(cul));
@@ -332,11 +278,7 @@ namespace Telnorel {
 			}
 		}
 		private string __acqui_txtfilter_gotfocus() {
-			// b4p - Sub
-			// Sub txtfilter_gotfocus
 			try {
-
-
 				inputPanel.Enabled = bool.Parse("true".ToLower(cul));
 				return String.Empty;
 			} catch(Exception ex){
@@ -345,8 +287,6 @@ namespace Telnorel {
 			}
 		}
 		private string __ordine_aprifile_click() {
-			// b4p - Sub
-			// Sub aprifile_click()
 			string localS1 = String.Empty;
 			
 			string  localS3= String.Empty;
@@ -354,8 +294,6 @@ namespace Telnorel {
 			
 			double localF2, localA2;
 			try {
-
-
 				// If the item file is missing, a message is shown, but the order table below is
 				// still prepared and loaded.
 				if ((!(System.IO.File.Exists(Path.Combine(b4pdir, var__main_fildatabitem)).ToString(cul).ToLower(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
@@ -426,11 +364,7 @@ namespace Telnorel {
 			}
 		}
 		private string __ordine_esciedit_click() {
-			// b4p - Sub
-			// Sub esciedit_click
 			try {
-
-
 				((Control)__ordine_panel2).Visible = bool.Parse("false".ToLower(cul));
 				// Focus moves to the first required field that is still empty. The barcode check
 				// comes last, so an empty barcode wins over an empty quantity.
@@ -447,11 +381,7 @@ namespace Telnorel {
 			}
 		}
 		private string __main_button1_click() {
-			// b4p - Sub
-			// Sub button1_click
 			try {
-
-
 				if (htControls["__main_flib"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flib"]);
 				}
@@ -478,8 +408,6 @@ namespace Telnorel {
 			}
 		}
 		private string __manut_anagform_show() {
-			// b4p - Sub
-			// Sub anagform_show
 			string localS1 = String.Empty;
 			
 			string localS2 = String.Empty;
@@ -488,8 +416,6 @@ namespace Telnorel {
 			
 			double localF2;
 			try {
-
-
 				__manut_filelist.Items.Clear();
 				__manut_filearray.Clear();
 				// Only files matching *.inv in the data folder are listed.
@@ -514,8 +440,6 @@ namespace Telnorel {
 			}
 		}
 		private string __main_loaddata() {
-			// b4p - Sub
-			// Sub loaddata
 			string  localS1= String.Empty;
 			string  localS2= String.Empty;
 			string  localS3= String.Empty;
@@ -523,7 +447,6 @@ namespace Telnorel {
 			string  localS5= String.Empty;
 			string  localS6= String.Empty;
 			try {
-
 				if ((!(System.IO.File.Exists(Path.Combine(b4pdir, "ordini.ini")).ToString(cul).ToLower(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
 					((int)MessageBox.Show("file INI mancante", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 					return String.Empty;
@@ -549,11 +472,7 @@ namespace Telnorel {
 			}
 		}
 		private string __stampao_ndoc_gotfocus() {
-			// b4p - Sub
-			// Sub ndoc_gotfocus
 			try {
-
-
 				inputPanel.Enabled = bool.Parse("true".ToLower(cul));
 				return String.Empty;
 			} catch(Exception ex){
@@ -562,11 +481,7 @@ namespace Telnorel {
 			}
 		}
 		private string __main_button3_click() {
-			// b4p - Sub
-			// Sub button3_click
 			try {
-
-
 				if (htControls["__main_flib"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flib"]);
 				}
@@ -588,8 +503,6 @@ namespace Telnorel {
 			}
 		}
 		private string __main_caricazienda() {
-			// b4p - Sub
-			// Sub caricazienda
 			string  localS1= String.Empty;
 			
 			string  localS2= String.Empty;
@@ -608,7 +521,6 @@ namespace Telnorel {
 			
 			string  localS9= String.Empty;
 			try {
-
 				// "|" is the separator until the eighth line of azienda.ini replaces it. If that
 				// line is missing, the value becomes "@eof@" and its first character is used
 				// instead.
@@ -636,11 +548,8 @@ namespace Telnorel {
 			}
 		}
 		private string __modif_annullaord_click() {
-			// b4p - Sub
-			// Sub annullaord_click
 			string var__modif_nac = String.Empty;
 			try {
-
 				var__modif_nac = ((int)MessageBox.Show("Abbandonare ?", "ordini", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 				// A result of 7 is DialogResult.No, so the order is kept and the form stays open.
 				if (LCompareEqual(var__modif_nac, "7")) {
@@ -670,8 +579,6 @@ namespace Telnorel {
 		}
 		private string __acqui_trovato_click() {
 			try {
-
-
 				((Control)__acqui_panel3).Visible = bool.Parse("false".ToLower(cul));
 				// All values come from the grid's current row, using the column names from the
 				// customer file.
@@ -689,11 +596,7 @@ namespace Telnorel {
 			}
 		}
 		private string __articoli_btnchange_click() {
-			// b4p - Sub
-			// Sub btnchange_click
 			try {
-
-
 				// The row number is checked against the visible row count so that a cursor sitting
 				// past the last row does not write into a row that does not exist.
 				if ((double)__articoli_table1.CurrentCell.RowNumber < (double)__articoli_table1.dataTable.DefaultView.Count) {
@@ -707,6 +610,5 @@ namespace Telnorel {
 				return String.Empty;
 			}
 		}
-		#endregion
 	}
 }

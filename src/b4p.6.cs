@@ -7,7 +7,6 @@ namespace Telnorel
 {
 	public partial class b4p: CEnhancedObject
 	{
-		#region Form __stampao_stampaform
 string __stampa_salvadoc()
 {
 string a = "";
@@ -122,8 +121,6 @@ w = "";
 }return w;
 }
 
-		#endregion
-		#region Form __main
 /// <summary>
 /// Fills the preference lists. Both the document-type order and the separator order here must match
 /// the lists on the stamp form and the separator read as var__main_tise[0].
@@ -185,8 +182,6 @@ ShowError(gvVar1,"__main_imagebutton2_click");
 return "";
 }}
 
-		#endregion
-		#region Form __ordine
 string __ordine_txtfilter_keypress(string var__ordine_key)
 {
 string b;
@@ -268,8 +263,6 @@ ShowError(gvVar1,"__ordine_quantita_gotfocus");
 return "";
 }}
 
-		#endregion
-		#region Form __articoli
 string __articoli_btnsort_click()
 {
 string b;
@@ -295,8 +288,6 @@ b = "";
 return b;
 }
 
-		#endregion
-		#region Form __modif
 string __modif_txtchange_gotfocus()
 {
 string b;
@@ -326,8 +317,6 @@ ShowError(gvVar1,"__modif_sipbtn_click");
 return "";
 }}
 
-		#endregion
-		#region Form __articoli
 string __articoli_aprifile_click()
 {
 string b;
@@ -361,8 +350,6 @@ b = "";
 return b;
 }
 
-		#endregion
-		#region Form __main
 string __main_radio2_click()
 {
 try {
@@ -373,8 +360,6 @@ ShowError(gvVar1,"__main_radio2_click");
 return "";
 }}
 
-		#endregion
-		#region Form __stampao_stampaform
 /// <summary>
 /// Prepares the stamp form: port, pause and copy lists, document type from preferences, totals with
 /// VAT, the serial object, and the next progressive number.
@@ -505,8 +490,6 @@ p = "";
 return p;
 }
 
-		#endregion
-		#region Form __acqui
 string __acqui_btnsortdisc_click()
 {
 string b;
@@ -525,8 +508,6 @@ b = "";
 return b;
 }
 
-		#endregion
-		#region Form __stampao_stampaform
 string __stampao_connetti_click()
 {
 int a = 0;
@@ -583,8 +564,6 @@ c = "";
 return c;
 }
 
-		#endregion
-		#region Form __articoli
 string __articoli_txtfilter_keypress(string var__articoli_key)
 {
 string b;
@@ -601,8 +580,6 @@ b = "";
 }return b;
 }
 
-		#endregion
-		#region Form __manut
 string __manut_visual_click()
 {
 string b;
@@ -637,6 +614,5 @@ b = "";
 return b;
 }
 
-		#endregion
 	}
 }
