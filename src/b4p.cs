@@ -11,7 +11,7 @@ using Telnorel;
 using Telnorel.EnhancedControls;
 
 namespace Telnorel {
-  public partial class b4p {
+  public partial class b4p : CEnhancedObject {
     public CEnhancedForm mainForm;
     public CEnhancedForm shownForm;
     public CEnhancedObject CEnhancedObject;
@@ -244,58 +244,6 @@ namespace Telnorel {
       var__stampa_nprogressivo = 1 .ToString(cul);
       var__stampa_flagi = "0";
       return "";
-    }
-
-    private string __main_aboutbt_click() {
-      try {
-        this.__main_abtpanel.Visible = bool.Parse("true".ToLower(cul));
-  return "";
-      } catch (Exception exc) {
-        this.ShowError(exc, "__main_aboutbt_click");
-        return "";
-      }
-    }
-
-    /// <summary>
-    /// Asks for confirmation, then appends a blank order line. The line's Qta is set to 0 and both
-    /// its Prezzo and Totale to "0.00".
-    /// </summary>
-    private string __ordine_aggiungi_click() {
-      string ris = "";
-      try {
-        // MessageBox.Show's DialogResult is turned into its integer value as a string.
-        // DialogResult.No is 7, so the check below returns without adding a line when the user
-        // answers No.
-        ris = ((int)MessageBox.Show("Aggiungere una riga all\'ordine ?", "Inventory", MessageBoxButtons.YesNo, MessageBoxIcon.Question)).ToString(cul);
-        if ((this.LCompareEqual(ris, 7 .ToString(cul)))) {
-          return "";
-        }
-
-        this.__ordine_table2.AddRow();
-        // The new row is addressed as DefaultView.Count - 1, so this assumes AddRow puts the row
-        // last in the view. If a sort or filter were active, these cells could land on a different
-        // row.
-        this.__ordine_table2.SetCell("Qta", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), (0 ).ToString(cul));
-        this.__ordine_table2.SetCell("Prezzo", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), "0.00");
-        this.__ordine_table2.SetCell("Totale", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), "0.00");
-        return "";
-      } catch (Exception exc) {
-        this.ShowError(exc, "__ordine_aggiungi_click");
-        return "";
-      }
-    }
-
-    /// <summary>
-    /// Enabling the InputPanel brings up the on-screen keyboard.
-    /// </summary>
-    private string __ordine_sipbtn_click() {
-      try {
-        this.inputPanel.Enabled = bool.Parse("true".ToLower(cul));
-  return "";
-      } catch (Exception exc) {
-        this.ShowError(exc, "__ordine_sipbtn_click");
-        return "";
-      }
     }
 
 /// <summary>
