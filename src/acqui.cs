@@ -8,20 +8,20 @@ namespace Telnorel {
 			string var__acqui_nr = String.Empty;
 			try {
 				// An empty view has nothing to save, so no prompt is shown.
-				if (((System.Data.DataView)((System.Data.DataTable)__acqui_table1.dataTable).DefaultView).Count.ToString(cul) == "0") {return String.Empty;}
+				if (__acqui_table1.dataTable.DefaultView.Count.ToString(cul) == "0") {return String.Empty;}
 				var__acqui_nr = ((int)MessageBox.Show("Salvare le modifiche ?", "ordini", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 				// A result of 7 is DialogResult.No, so declining leaves the file untouched.
 				if (LCompareEqual(var__acqui_nr, "7")) {
 					return String.Empty;
 				}
-				((Control)__acqui_hload).Visible = bool.Parse("false".ToLower(cul));
-				((Control)__acqui_hsave).Visible = bool.Parse("true".ToLower(cul));
-				((Control)__acqui_hourglass).Visible = bool.Parse("true".ToLower(cul));
+				__acqui_hload.Visible = bool.Parse("false".ToLower(cul));
+				__acqui_hsave.Visible = bool.Parse("true".ToLower(cul));
+				__acqui_hourglass.Visible = bool.Parse("true".ToLower(cul));
 				Application.DoEvents();
 				// Only the first character of the separator setting is used as the CSV delimiter,
 				// with a header row written.
 				__acqui_table1.SaveCSV(var__main_fildatab, var__main_tise[1-1], bool.Parse("true".ToLower(cul)));
-				((Control)__acqui_hourglass).Visible = bool.Parse("false".ToLower(cul));
+				__acqui_hourglass.Visible = bool.Parse("false".ToLower(cul));
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__acqui_salvafile_click");
@@ -41,16 +41,16 @@ namespace Telnorel {
 
 		private string __acqui_trovato_click() {
 			try {
-				((Control)__acqui_panel3).Visible = bool.Parse("false".ToLower(cul));
+				__acqui_panel3.Visible = bool.Parse("false".ToLower(cul));
 				// All values come from the grid's current row, using the column names from the
 				// customer file.
-				__acqui_cocli.Text = (string)__acqui_table1.GetCell("Codice", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
-				__acqui_listi.Text = (string)__acqui_table1.GetCell("List", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
-				__acqui_rasoc.Text = (string)__acqui_table1.GetCell("RSociale", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
-				__acqui_indir.Text = (string)__acqui_table1.GetCell("Indirizzo", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
-				__acqui_citta.Text = (string)__acqui_table1.GetCell("Citta", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
-				__acqui_prov.Text = (string)__acqui_table1.GetCell("Prov", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
-				__acqui_piva.Text = (string)__acqui_table1.GetCell("PIVA", (int)(double)__acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_cocli.Text = (string)__acqui_table1.GetCell("Codice", __acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_listi.Text = (string)__acqui_table1.GetCell("List", __acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_rasoc.Text = (string)__acqui_table1.GetCell("RSociale", __acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_indir.Text = (string)__acqui_table1.GetCell("Indirizzo", __acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_citta.Text = (string)__acqui_table1.GetCell("Citta", __acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_prov.Text = (string)__acqui_table1.GetCell("Prov", __acqui_table1.CurrentCell.RowNumber, true);
+				__acqui_piva.Text = (string)__acqui_table1.GetCell("PIVA", __acqui_table1.CurrentCell.RowNumber, true);
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__acqui_trovato_click");
@@ -405,7 +405,7 @@ return b;
     			}
     			// The grid row number is used as an index into DefaultView, so it addresses the
     			// row as sorted or filtered on screen.
-    			__acqui_table1.dataTable.DefaultView[(int)__acqui_table1.CurrentCell.RowNumber].Delete();
+    			__acqui_table1.dataTable.DefaultView[__acqui_table1.CurrentCell.RowNumber].Delete();
     			// AcceptChanges makes the delete final, so the row leaves the table instead of
     			// staying as a Deleted row.
     			__acqui_table1.dataTable.AcceptChanges();

@@ -21,10 +21,10 @@ namespace Telnorel {
 			try {
 				// The row number is checked against the visible row count so that a cursor sitting
 				// past the last row does not write into a row that does not exist.
-				if ((double)__articoli_table1.CurrentCell.RowNumber < (double)__articoli_table1.dataTable.DefaultView.Count) {
+				if (__articoli_table1.CurrentCell.RowNumber < __articoli_table1.dataTable.DefaultView.Count) {
 					// The value goes to the column under the grid cursor, looked up through the
 					// table style mapping name.
-					__articoli_table1.SetCell(__articoli_table1.TableStyles[0].GridColumnStyles[__articoli_table1.CurrentCell.ColumnNumber].MappingName, (int)(double)__articoli_table1.CurrentCell.RowNumber, ((Control)__articoli_txtchange).Text);
+					__articoli_table1.SetCell(__articoli_table1.TableStyles[0].GridColumnStyles[__articoli_table1.CurrentCell.ColumnNumber].MappingName, __articoli_table1.CurrentCell.RowNumber, __articoli_txtchange.Text);
 				}
 				return String.Empty;
 			} catch(Exception ex){
@@ -93,7 +93,7 @@ namespace Telnorel {
                 // is.
                 if (__articoli_txtchange.Text.Length.ToString(cul) != "0") {
                     __articoli_txtchange.SelectionStart = 0;
-                    __articoli_txtchange.SelectionLength = (int)(double)__articoli_txtchange.Text.Length;
+                    __articoli_txtchange.SelectionLength = __articoli_txtchange.Text.Length;
                 }
 
                 return "";
@@ -128,16 +128,16 @@ private string __articoli_salvafile_click() {
 string var__art_sf = "";
 try {
 // Nothing is saved when the article list is empty.
-if((bool)(__articoli_table1.dataTable.DefaultView.Count.ToString(cul) == "0"))	 return "";
+if(__articoli_table1.dataTable.DefaultView.Count.ToString(cul) == "0")	 return "";
 var__art_sf = ((int)System.Windows.Forms.MessageBox.Show("Salvare le modifiche ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 if(LCompareEqual(var__art_sf,"7"))	 return "";
-((Control)__articoli_hload).Visible = bool.Parse("false".ToLower(cul));
-((Control)__articoli_hsave).Visible = bool.Parse("true".ToLower(cul));
-((Control)__articoli_hourglass).Visible = bool.Parse("true".ToLower(cul));
+__articoli_hload.Visible = bool.Parse("false".ToLower(cul));
+__articoli_hsave.Visible = bool.Parse("true".ToLower(cul));
+__articoli_hourglass.Visible = bool.Parse("true".ToLower(cul));
 // Lets the hourglass paint before the save, which may take a while.
 System.Windows.Forms.Application.DoEvents();
-__articoli_table1.SaveCSV((string)var__main_fildatab,(object)var__main_tise[0],bool.Parse("true".ToLower(cul)));
-((Control)__articoli_hourglass).Visible = bool.Parse("false".ToLower(cul));
+__articoli_table1.SaveCSV(var__main_fildatab,var__main_tise[0],bool.Parse("true".ToLower(cul)));
+__articoli_hourglass.Visible = bool.Parse("false".ToLower(cul));
 return "";
 } catch(Exception e){ShowError(e,"__articoli_salvafile_click");
 return "";
@@ -175,7 +175,7 @@ try {
 	System.Windows.Forms.Application.DoEvents();
 	// Stops with a message when the article database file is missing, before the grid is cleared.
 	if ((!(System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_fildatab)).ToString(cul).ToLower(cul).ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
-		((int)System.Windows.Forms.MessageBox.Show("Database mancante","",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+		System.Windows.Forms.MessageBox.Show("Database mancante","",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 		b = "";
 		return b;
 	}
@@ -276,8 +276,8 @@ if (__articoli_txtfilter.Text=="")
 {__articoli_table1.dataTable.DefaultView.RowFilter="";
 
 }else if (Convert.ToString(__articoli_chklike.Checked,cul).ToLower(cul)=="true")
-{__articoli_table1.dataTable.DefaultView.RowFilter=__articoli_cmbcolumns.Items[(int)__articoli_cmbcolumns.SelectedIndex]+" = "+Convert.ToString('\'',cul)+__articoli_txtfilter.Text.Replace("'","''")+Convert.ToString('\'',cul);
-}else{__articoli_table1.dataTable.DefaultView.RowFilter=__articoli_cmbcolumns.Items[(int)__articoli_cmbcolumns.SelectedIndex]+" LIKE "+Convert.ToString('\'',cul)+'*'+__articoli_txtfilter.Text.Replace("'","''")+'*'+Convert.ToString('\'',cul);
+{__articoli_table1.dataTable.DefaultView.RowFilter=__articoli_cmbcolumns.Items[__articoli_cmbcolumns.SelectedIndex]+" = "+Convert.ToString('\'',cul)+__articoli_txtfilter.Text.Replace("'","''")+Convert.ToString('\'',cul);
+}else{__articoli_table1.dataTable.DefaultView.RowFilter=__articoli_cmbcolumns.Items[__articoli_cmbcolumns.SelectedIndex]+" LIKE "+Convert.ToString('\'',cul)+'*'+__articoli_txtfilter.Text.Replace("'","''")+'*'+Convert.ToString('\'',cul);
 }
  ;
 // The table height is scaled by fixY, so 200 stays proportional on other screen sizes.
@@ -376,7 +376,7 @@ return "";
     			if( LCompareEqual(var__risposta,"7") == true){
     				return "";
     			}
-    			__articoli_table1.dataTable.DefaultView[(int)__articoli_table1.CurrentCell.RowNumber].Delete();
+    			__articoli_table1.dataTable.DefaultView[__articoli_table1.CurrentCell.RowNumber].Delete();
     			__articoli_table1.dataTable.AcceptChanges();
     			return "";
     		}

@@ -92,7 +92,7 @@ namespace Telnorel {
 			string  localS6= String.Empty;
 			try {
 				if ((!(System.IO.File.Exists(Path.Combine(b4pdir, "ordini.ini")).ToString(cul).ToLower(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-					((int)MessageBox.Show("file INI mancante", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+					MessageBox.Show("file INI mancante", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					return String.Empty;
 				}
 				// The six lines are read in order: radio1, radio2, path, checkbox1, checkbox2,
@@ -101,7 +101,7 @@ namespace Telnorel {
 				htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir, "ordini.ini"), System.Text.Encoding.UTF8));
 				__main_radio1.Checked = bool.Parse(((localS1 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS1).ToLower(cul));
 				__main_radio2.Checked = bool.Parse(((localS2 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS2).ToLower(cul));
-				((Control)__main_percorso).Text = (localS3 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS3;
+				__main_percorso.Text = (localS3 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS3;
 				__main_checkbox1.Checked = bool.Parse(((localS4 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS4).ToLower(cul));
 				__main_checkbox2.Checked = bool.Parse(((localS5 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS5).ToLower(cul));
 				__main_checkbox3.Checked = bool.Parse(((localS6 = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : localS6).ToLower(cul));
@@ -361,7 +361,7 @@ namespace Telnorel {
             {
                 // This closes the main form when there is one. Otherwise it ends the program
                 // directly.
-                if ((object)mainForm != null)
+                if (mainForm != null)
                 {
                     mainForm.Close();
                 }
@@ -385,7 +385,7 @@ return "";
 
 private string __main_preferenze_show() {try {
 __main_loaddata();
-((Control)__main_percorso).Focus();
+__main_percorso.Focus();
 return "";
 } catch(Exception e){ShowError(e,"__main_preferenze_show");return "";
 }}
@@ -417,7 +417,7 @@ return "";
 private string __main_apriazienda() {try {
 // On first run, creates azienda.ini with five empty company fields followed by the default
 // settings values.
-if((bool)(File.Exists(Path.Combine(b4pdir,@"azienda.ini")).ToString(cul).ToLower(cul).ToLower(cul) == "false")) {
+if(File.Exists(Path.Combine(b4pdir,@"azienda.ini")).ToString(cul).ToLower(cul).ToLower(cul) == "false") {
 htStreams.Add("_main_c1",new CStreamWriter(Path.Combine(b4pdir,@"azienda.ini"),false,System.Text.Encoding.UTF8));
 ((StreamWriter)htStreams["_main_c1"]).WriteLine("");
 ((StreamWriter)htStreams["_main_c1"]).WriteLine("");
@@ -484,7 +484,7 @@ try {
 	c = double.Parse(a,cul);
 	while (c<=b) {
 		__main_tipiva.Items.Add(a);
-		a=((double)(c=c+1)).ToString(cul);
+		a=(c=c+1).ToString(cul);
 	}
 	// Index 19 is the last of the 20 entries, so the value "20" is selected by default.
 	__main_tipiva.SelectedIndex = 19;
@@ -613,7 +613,7 @@ return "";
     			if( htControls["__main_flib"] != null){
     				CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flib"]);
     			}
-    			__main_flib = (FormLib.FormLib)(new  FormLib.FormLib(((Form)CEnhancedObject.GetControlStringOrRef("main","ordini")), this));
+    			__main_flib = new FormLib.FormLib(((Form)CEnhancedObject.GetControlStringOrRef("main","ordini")), this);
     			htControls["__main_flib"] = __main_flib;
     			CEnhancedObject.htShemotAzamim[__main_flib] = "__main_flib";
     			__main_flib.FullScreen(bool.Parse("true".ToLower(cul)));
@@ -804,7 +804,7 @@ return "";
     	string __main_nprog_click(){
     		try{
     			if( (__main_nprog.Checked.ToString(cul).ToLower(cul)) == "true"){
-    				((int)MessageBox.Show("Se si utilizza il numero documento progressivo, l'ordine verrà archiviato con nome diverso dopo la stampa quindi non sara più possibile riaprirlo","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+    				MessageBox.Show("Se si utilizza il numero documento progressivo, l'ordine verrà archiviato con nome diverso dopo la stampa quindi non sara più possibile riaprirlo","", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
     			}
     			return "";
     		}

@@ -16,7 +16,7 @@ namespace Telnorel {
 				__manut_filelist.Items.Clear();
 				__manut_filearray.Clear();
 				// Only files matching *.inv in the data folder are listed.
-				this.Other.FileSearch("__manut_filearray", var__main_pathfile, "*.inv").ToString(cul);
+				this.Other.FileSearch("__manut_filearray", var__main_pathfile, "*.inv");
 				localS1 = __manut_filearray.Count.ToString(cul);
 				localS2 = "0";
 				// With no files the bound is -1, the loop does not run, and no item is selected.
@@ -28,7 +28,7 @@ namespace Telnorel {
 					localF2 = localF2 + 1;localS2 = localF2.ToString(cul);
 				}
 				if (__manut_filelist.Items.Count > 0) {
-					((ListControl)__manut_filelist).SelectedIndex = 0;
+					__manut_filelist.SelectedIndex = 0;
 				}
 				return String.Empty;
 			} catch(Exception ex){
@@ -63,7 +63,7 @@ namespace Telnorel {
                 if (__manut_ord.Checked.ToString(cul).ToLower(cul) == "true") {
                     __manut_filelist.Items.Clear();
                     __manut_filearray.Clear();
-                    this.Other.FileSearch("__manut_filearray", var__main_pathfile, "*.inv").ToString(cul);
+                    this.Other.FileSearch("__manut_filearray", var__main_pathfile, "*.inv");
                     path1 = __manut_filearray.Count.ToString(cul);
                     path2 = "0";
                     dl0 = (path1 == "" ? 0 : double.Parse(path1, cul)) - 1;
@@ -163,12 +163,12 @@ string var__canc_message = "";
 try {
 // Nothing happens with an empty list or an empty entry selected.
 if(LCompareEqual(__manut_filelist.Items.Count.ToString(cul),"0"))	 return "";
-if((bool)(__manut_filelist.Items[(int)(double)((ListControl)__manut_filelist).SelectedIndex].ToString() == "")) return "";
-var__canc_message = ((int)System.Windows.Forms.MessageBox.Show("Cancellare il file " + __manut_filelist.Items[(int)(double)((ListControl)__manut_filelist).SelectedIndex].ToString() + "?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+if(__manut_filelist.Items[__manut_filelist.SelectedIndex].ToString() == "") return "";
+var__canc_message = ((int)System.Windows.Forms.MessageBox.Show("Cancellare il file " + __manut_filelist.Items[__manut_filelist.SelectedIndex].ToString() + "?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 System.Windows.Forms.Application.DoEvents();
 if(LCompareEqual(var__canc_message,"7"))	 return "";
 // After the delete, the list is refilled with whichever file category is currently checked.
-File.Delete(Path.Combine(b4pdir,__manut_filelist.Items[(int)(double)((ListControl)__manut_filelist).SelectedIndex].ToString()));
+File.Delete(Path.Combine(b4pdir,__manut_filelist.Items[__manut_filelist.SelectedIndex].ToString()));
 if(__manut_docu.Checked.ToString(cul).ToLower(cul) == "true") {
 __manut_docu_click();
 }
@@ -192,7 +192,7 @@ try {
 		return b;
 	}
 	// A selected item whose text is empty is skipped.
-	if (((object)__manut_filelist.Items[(int)(double)__manut_filelist.SelectedIndex]).ToString()=="") {
+	if (__manut_filelist.Items[__manut_filelist.SelectedIndex].ToString()=="") {
 		b = "";
 		return b;
 	}
@@ -201,12 +201,12 @@ try {
 	__manut_table1.GridLineColor = System.Drawing.Color.FromArgb(206,230,253);
 	System.Windows.Forms.Application.DoEvents();
 	__manut_panel1.Visible = bool.Parse("true".ToLower(cul));
-	if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir,((object)__manut_filelist.Items[(int)(double)__manut_filelist.SelectedIndex]).ToString())).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+	if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir,__manut_filelist.Items[__manut_filelist.SelectedIndex].ToString())).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
 		if (__manut_table1.dataTable.Columns.Count<1) {
 			__manut_table1.AddCol(typeof(string),"File",(int)(480*fixX),false);
 		}
-		((System.Windows.Forms.Control)__manut_table1).Refresh();
-		__manut_table1.LoadCSV(((object)__manut_filelist.Items[(int)(double)__manut_filelist.SelectedIndex]).ToString(),'\u0004'.ToString(cul).ToCharArray()[0],bool.Parse("false".ToLower(cul)),bool.Parse("false".ToLower(cul)));
+		__manut_table1.Refresh();
+		__manut_table1.LoadCSV(__manut_filelist.Items[__manut_filelist.SelectedIndex].ToString(),'\u0004'.ToString(cul).ToCharArray()[0],bool.Parse("false".ToLower(cul)),bool.Parse("false".ToLower(cul)));
 	}
 	b = "";
 }
@@ -233,7 +233,7 @@ return b;
 				{
 					__manut_filelist.Items.Clear ();
 					__manut_filearray.Clear ();
-					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.CC").ToString (cul);
+					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.CC");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
 					__localstep19300 = 1.0;
@@ -246,7 +246,7 @@ return b;
 						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
-					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.DT").ToString (cul);
+					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.DT");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
 					__localstep19300 = 1.0;
@@ -258,7 +258,7 @@ return b;
 						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
-					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.FT").ToString (cul);
+					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.FT");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
 					__localstep19300 = 1.0;
@@ -270,7 +270,7 @@ return b;
 						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
-					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.BC").ToString (cul);
+					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.BC");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
 					__localstep19300 = 1.0;
@@ -282,7 +282,7 @@ return b;
 						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
-					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.BS").ToString (cul);
+					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.BS");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
 					__localstep19300 = 1.0;
@@ -355,7 +355,7 @@ return "";
     			if( (__manut_docu.Checked.ToString(cul).ToLower(cul)) == "true"){
     				__manut_filelist.Items.Clear();
     				__manut_filearray.Clear();
-    				Other.FileSearch("__manut_filearray",var__main_pathfile,"*.txt").ToString(cul);
+    				Other.FileSearch("__manut_filearray",var__main_pathfile,"*.txt");
     				var__manut_dim = (__manut_filearray.Count.ToString(cul));
     				var__manut_i = "0";
     				// The loop bound is Count - 1. With no files, z is -1 and the loop never runs.
@@ -364,7 +364,7 @@ return "";
     				while(zz <= z ){
     					if( RCompareEqual((__manut_filearray[((int)(var__manut_i == "" ? 0 : double.Parse(var__manut_i, cul)))].ToString()),var__main_pathfile + "anag.txt") == false){
     						if( RCompareEqual((__manut_filearray[((int)(var__manut_i == "" ? 0 : double.Parse(var__manut_i, cul)))].ToString()),var__main_pathfile + "Items.txt") == false){
-    							__manut_filelist.Items.Add((object)(__manut_filearray[((int)(var__manut_i == "" ? 0 : double.Parse(var__manut_i, cul)))].ToString()));
+    							__manut_filelist.Items.Add(__manut_filearray[((int)(var__manut_i == "" ? 0 : double.Parse(var__manut_i, cul)))].ToString());
     						}
     					}
     					zz = zz + 1;

@@ -35,7 +35,7 @@ namespace Telnorel {
 				__modif_citta.Text = "";
 				__modif_prov.Text = "";
 				__modif_piva.Text = "";
-				((Control)__modif_txtchange).Text = "";
+				__modif_txtchange.Text = "";
 				__modif_nomefile.Text = "";
 				__modif_anagform.close();
 				return String.Empty;
@@ -57,7 +57,7 @@ namespace Telnorel {
                 // Returns with a message when the file is absent, before anything on the form is
                 // cleared.
                 if ((!(System.IO.File.Exists(System.IO.Path.Combine(b4pdir, __modif_nomefile.Text)).ToString(cul).ToLower(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-                    System.Windows.Forms.MessageBox.Show("File mancante", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+                    System.Windows.Forms.MessageBox.Show("File mancante", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     return "";
                 }
 
@@ -90,16 +90,16 @@ namespace Telnorel {
                     // The header row stores customer code, name, address, city, province and tax
                     // number in the Barcode, Descrizione, Qta, Prezzo, Totale and Note columns, in
                     // that order; saving in __modif_ricalcola writes them back in the same order.
-                    __modif_cocli.Text = (string)__modif_table2.GetCell("Barcode", (int)(__modif_table2.dataTable.DefaultView.Count - 1), true);
-                    __modif_rasoc.Text = (string)__modif_table2.GetCell("Descrizione", (int)(__modif_table2.dataTable.DefaultView.Count - 1), true);
-                    __modif_indir.Text = (string)__modif_table2.GetCell("Qta", (int)(__modif_table2.dataTable.DefaultView.Count - 1), true);
-                    __modif_citta.Text = (string)__modif_table2.GetCell("Prezzo", (int)(__modif_table2.dataTable.DefaultView.Count - 1), true);
-                    __modif_prov.Text = (string)__modif_table2.GetCell("Totale", (int)(__modif_table2.dataTable.DefaultView.Count - 1), true);
-                    __modif_piva.Text = (string)__modif_table2.GetCell("Note", (int)(__modif_table2.dataTable.DefaultView.Count - 1), true);
+                    __modif_cocli.Text = (string)__modif_table2.GetCell("Barcode", __modif_table2.dataTable.DefaultView.Count - 1, true);
+                    __modif_rasoc.Text = (string)__modif_table2.GetCell("Descrizione", __modif_table2.dataTable.DefaultView.Count - 1, true);
+                    __modif_indir.Text = (string)__modif_table2.GetCell("Qta", __modif_table2.dataTable.DefaultView.Count - 1, true);
+                    __modif_citta.Text = (string)__modif_table2.GetCell("Prezzo", __modif_table2.dataTable.DefaultView.Count - 1, true);
+                    __modif_prov.Text = (string)__modif_table2.GetCell("Totale", __modif_table2.dataTable.DefaultView.Count - 1, true);
+                    __modif_piva.Text = (string)__modif_table2.GetCell("Note", __modif_table2.dataTable.DefaultView.Count - 1, true);
                     // The loaded file's last row carries the customer header fields, not an item;
                     // it is copied into the text boxes above and removed here so totals and grid
                     // rows cover items only.
-                    __modif_table2.dataTable.DefaultView[(int)(__modif_table2.dataTable.DefaultView.Count - 1)].Delete();
+                    __modif_table2.dataTable.DefaultView[__modif_table2.dataTable.DefaultView.Count - 1].Delete();
                     __modif_table2.dataTable.AcceptChanges();
                     System.Windows.Forms.Application.DoEvents();
                     __modif_ricalcola();
@@ -202,7 +202,7 @@ namespace Telnorel {
                     // affected.
                     __modif_table2.AddRow(new object [] {__modif_cocli.Text, __modif_rasoc.Text, __modif_indir.Text, __modif_citta.Text, __modif_prov.Text, __modif_piva.Text});
                     __modif_table2.SaveCSV(__modif_nomefile.Text, var__main_tise[0], bool.Parse("false".ToLower(cul)));
-                    __modif_table2.dataTable.DefaultView[(int)(__modif_table2.dataTable.DefaultView.Count - 1)].Delete();
+                    __modif_table2.dataTable.DefaultView[__modif_table2.dataTable.DefaultView.Count - 1].Delete();
                     __modif_table2.dataTable.AcceptChanges();
                     System.Windows.Forms.Application.DoEvents();
                 }
@@ -278,11 +278,11 @@ string var__esc_flag = "";
 try {
 // An empty order asks only whether to leave; a non-empty one asks whether to conclude it. Result 7
 // is the No answer of the YesNo box.
-if((bool)(__modif_table2.dataTable.DefaultView.Count.ToString(cul) == "0")) {
+if(__modif_table2.dataTable.DefaultView.Count.ToString(cul) == "0") {
 var__esc_flag = ((int)System.Windows.Forms.MessageBox.Show("Abbandonare ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 if(LCompareEqual(var__esc_flag,"7"))	 return "";
 }
-if((bool)(__modif_table2.dataTable.DefaultView.Count > 0)) {
+if(__modif_table2.dataTable.DefaultView.Count > 0) {
 var__esc_flag = ((int)System.Windows.Forms.MessageBox.Show("Concludere l'ordine  ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 if(LCompareEqual(var__esc_flag,"7"))	 return "";
 }
@@ -291,7 +291,7 @@ inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 // its customer data; an empty order writes no file.
 if(__modif_table2.dataTable.DefaultView.Count.ToString(cul) != "0") {
 __modif_table2.AddRow(new object[] {__modif_cocli.Text, __modif_rasoc.Text, __modif_indir.Text, __modif_citta.Text, __modif_prov.Text, __modif_piva.Text});
-__modif_table2.SaveCSV((string)(var__main_pathfile + __modif_nordine.Text),(object)var__main_tise[0],bool.Parse("false".ToLower(cul)));
+__modif_table2.SaveCSV(var__main_pathfile + __modif_nordine.Text,var__main_tise[0],bool.Parse("false".ToLower(cul)));
 }
 // Clearing plus AcceptChanges leaves the table with no pending deletions before the form closes.
 __modif_table2.dataTable.Clear();
@@ -306,10 +306,10 @@ return "";
 
 private string __modif_table2_selectionchanged(string var__modif_colname,string var__modif_row) {try {
 // Cell edits are mirrored only while the edit panel is visible; an empty row string means row 0.
-if((bool)(((Control)__modif_panel2).Visible.ToString(cul).ToLower(cul) == "true")) {
-((Control)__modif_txtchange).Text = (string)__modif_table2.GetCell(var__modif_colname,(int)((var__modif_row == "" ? 0 : double.Parse(var__modif_row,cul))),true);
+if(__modif_panel2.Visible.ToString(cul).ToLower(cul) == "true") {
+__modif_txtchange.Text = (string)__modif_table2.GetCell(var__modif_colname,(int)((var__modif_row == "" ? 0 : double.Parse(var__modif_row,cul))),true);
 __modif_table2.CurrentCell = new DataGridCell((int)((var__modif_row == "" ? 0 : double.Parse(var__modif_row,cul))),__modif_table2.dataTable.Columns[var__modif_colname].Ordinal);
-((Control)__modif_txtchange).Focus();
+__modif_txtchange.Focus();
 }
 return "";
 } catch(Exception e){ShowError(e,"__modif_table2_selectionchanged");
@@ -323,9 +323,9 @@ if(LCompareEqual(__modif_table2.dataTable.DefaultView.Count.ToString(cul),"0"))	
 // The row shown to the user is 1-based, while RowNumber is 0-based.
 var__rem_message = ((int)System.Windows.Forms.MessageBox.Show("Rimuovere la riga selezionata ? (" + (__modif_table2.CurrentCell.RowNumber + 1).ToString(cul) + ")",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 if(LCompareEqual(var__rem_message,"7"))	 return "";
-__modif_table2.dataTable.DefaultView[(int)(double)__modif_table2.CurrentCell.RowNumber].Delete();
+__modif_table2.dataTable.DefaultView[__modif_table2.CurrentCell.RowNumber].Delete();
 __modif_table2.dataTable.AcceptChanges();
-((Control)__modif_txtchange).Text = "";
+__modif_txtchange.Text = "";
 // Totals are recomputed after every removal so they match the remaining rows.
 __modif_ricalcola();
 return "";
@@ -341,7 +341,7 @@ try {
 	// Selects all existing text so that typing replaces it. Empty text is left alone.
 	if (__modif_txtchange.Text.Length.ToString(cul)!="0") {
 		__modif_txtchange.SelectionStart = 0;
-		__modif_txtchange.SelectionLength = (int)__modif_txtchange.Text.Length;
+		__modif_txtchange.SelectionLength = __modif_txtchange.Text.Length;
 	}
 	b = "";
 }
@@ -412,9 +412,9 @@ return "";
     			});
     			// The row index Count - 1 assumes the new row is the last one in the view. Qta "0"
     			// and Prezzo/Totale "0.00" keep the line at zero until it is edited.
-    			__modif_table2.SetCell("Qta",((int)((double)__modif_table2.dataTable.DefaultView.Count - 1)),"0");
-    			__modif_table2.SetCell("Prezzo",(int)((double)__modif_table2.dataTable.DefaultView.Count - 1),"0.00");
-    			__modif_table2.SetCell("Totale",(int)((double)__modif_table2.dataTable.DefaultView.Count - 1),"0.00");
+    			__modif_table2.SetCell("Qta",__modif_table2.dataTable.DefaultView.Count - 1,"0");
+    			__modif_table2.SetCell("Prezzo",__modif_table2.dataTable.DefaultView.Count - 1,"0.00");
+    			__modif_table2.SetCell("Totale",__modif_table2.dataTable.DefaultView.Count - 1,"0.00");
     			// Recompute the totals so the order and piece counts include the new zero line.
     			__modif_ricalcola();
     			return "";
@@ -443,7 +443,7 @@ return "";
     				var__modif_valore = localVars[0];
     				if( err__modif_btnchange_click == 1){
     					err__modif_btnchange_click = 0;
-    					__modif_table2.SetCell("Qta",(int)__modif_table2.CurrentCell.RowNumber,"0");
+    					__modif_table2.SetCell("Qta",__modif_table2.CurrentCell.RowNumber,"0");
     					__modif_rimuovi_click();
     					return "";
     				}
@@ -464,19 +464,19 @@ return "";
     			}
     			// Guards against a current row number that is at or past the number of rows in the
     			// view.
-    			if( (double)__modif_table2.CurrentCell.RowNumber < (double)__modif_table2.dataTable.DefaultView.Count ){
-    				__modif_table2.SetCell((__modif_table2.TableStyles[0].GridColumnStyles[__modif_table2.CurrentCell.ColumnNumber].MappingName),(int)__modif_table2.CurrentCell.RowNumber,(__modif_txtchange.Text));
+    			if( __modif_table2.CurrentCell.RowNumber < __modif_table2.dataTable.DefaultView.Count ){
+    				__modif_table2.SetCell((__modif_table2.TableStyles[0].GridColumnStyles[__modif_table2.CurrentCell.ColumnNumber].MappingName),__modif_table2.CurrentCell.RowNumber,(__modif_txtchange.Text));
     				// A zero or negative quantity becomes "0", so the total for that line is 0.
-    				if( (double)(double)__modif_table2.GetCell("Qta",(int)__modif_table2.CurrentCell.RowNumber,false) <= 0 ){
-    					__modif_table2.SetCell("Qta",(int)__modif_table2.CurrentCell.RowNumber,"0");
+    				if( (double)__modif_table2.GetCell("Qta",__modif_table2.CurrentCell.RowNumber,false) <= 0 ){
+    					__modif_table2.SetCell("Qta",__modif_table2.CurrentCell.RowNumber,"0");
     				}
-    				var__modif_valore = (((double)__modif_table2.GetCell("Qta",(int)__modif_table2.CurrentCell.RowNumber,false) * (double)__modif_table2.GetCell("Prezzo",(int)__modif_table2.CurrentCell.RowNumber,false))).ToString(cul);
+    				var__modif_valore = (((double)__modif_table2.GetCell("Qta",__modif_table2.CurrentCell.RowNumber,false) * (double)__modif_table2.GetCell("Prezzo",__modif_table2.CurrentCell.RowNumber,false))).ToString(cul);
     				string _temp = ("N2").ToLower(cul);
     				var__modif_format = _temp;
     				// The format is "n2", whose first letter is not 'd', so the value is formatted
     				// as a double with two decimals in culture cul.
     				var__modif_valore = var__modif_format[0]=='d' ? ((int)((var__modif_valore == "" ? 0 : double.Parse(var__modif_valore, cul)))).ToString(var__modif_format, cul) : (var__modif_valore == "" ? 0 : double.Parse(var__modif_valore, cul)).ToString(var__modif_format, cul);
-    				__modif_table2.SetCell("Totale",(int)__modif_table2.CurrentCell.RowNumber,var__modif_valore);
+    				__modif_table2.SetCell("Totale",__modif_table2.CurrentCell.RowNumber,var__modif_valore);
     				Application.DoEvents();
     				__modif_ricalcola();
     			}

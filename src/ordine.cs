@@ -24,9 +24,9 @@ namespace Telnorel {
         // The new row is addressed as DefaultView.Count - 1, so this assumes AddRow puts the row
         // last in the view. If a sort or filter were active, these cells could land on a different
         // row.
-        this.__ordine_table2.SetCell("Qta", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), (0 ).ToString(cul));
-        this.__ordine_table2.SetCell("Prezzo", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), "0.00");
-        this.__ordine_table2.SetCell("Totale", (int)(this.__ordine_table2.dataTable.DefaultView.Count - 1), "0.00");
+        this.__ordine_table2.SetCell("Qta", this.__ordine_table2.dataTable.DefaultView.Count - 1, (0 ).ToString(cul));
+        this.__ordine_table2.SetCell("Prezzo", this.__ordine_table2.dataTable.DefaultView.Count - 1, "0.00");
+        this.__ordine_table2.SetCell("Totale", this.__ordine_table2.dataTable.DefaultView.Count - 1, "0.00");
         return "";
       } catch (Exception exc) {
         this.ShowError(exc, "__ordine_aggiungi_click");
@@ -76,7 +76,7 @@ namespace Telnorel {
 				// reaching ShowError.
 				localErr = 1;
 					
-				var__ordine_expr = ((Control)__ordine_txtfilter).Text;
+				var__ordine_expr = __ordine_txtfilter.Text;
 				// Spaces are stripped only to test for blank input. The filter itself uses the
 				// text box contents unchanged, spaces included.
 				var__ordine_expr = var__ordine_expr.Replace(" ", "");
@@ -86,17 +86,17 @@ namespace Telnorel {
 				// Nothing is loaded yet when the view is empty and the table has no columns, so
 				// there is no column to filter on.
 				if (__ordine_table1.dataTable.DefaultView.Count.ToString(cul) == "0") {
-					if (((System.Data.DataColumnCollection)__ordine_table1.dataTable.Columns).Count.ToString(cul) == "0") {
+					if (__ordine_table1.dataTable.Columns.Count.ToString(cul) == "0") {
 						return String.Empty;
 					}
 				}
 				// An empty filter clears RowFilter and shows every row again.
-				if (((Control)__ordine_txtfilter).Text == "") {
-					((System.Data.DataView)((System.Data.DataTable)__ordine_table1.dataTable).DefaultView).RowFilter = "";
+				if (__ordine_txtfilter.Text == "") {
+					__ordine_table1.dataTable.DefaultView.RowFilter = "";
 				} else if (__ordine_chklike.Checked.ToString(cul).ToLower(cul) == "true") {
-					((System.Data.DataView)((System.Data.DataTable)__ordine_table1.dataTable).DefaultView).RowFilter = ((string)(__ordine_cmbcolumns.Items[(int)(double)((ListControl)__ordine_cmbcolumns).SelectedIndex]).ToString()) + " = '" + ((Control)__ordine_txtfilter).Text.Replace("'", "''") + "'";
+					__ordine_table1.dataTable.DefaultView.RowFilter = __ordine_cmbcolumns.Items[__ordine_cmbcolumns.SelectedIndex].ToString() + " = '" + __ordine_txtfilter.Text.Replace("'", "''") + "'";
 				} else {
-					((System.Data.DataView)((System.Data.DataTable)__ordine_table1.dataTable).DefaultView).RowFilter = ((string)(__ordine_cmbcolumns.Items[(int)(double)((ListControl)__ordine_cmbcolumns).SelectedIndex]).ToString()) + " LIKE '*" + ((Control)__ordine_txtfilter).Text.Replace("'", "''") + "*'";
+					__ordine_table1.dataTable.DefaultView.RowFilter = __ordine_cmbcolumns.Items[__ordine_cmbcolumns.SelectedIndex].ToString() + " LIKE '*" + __ordine_txtfilter.Text.Replace("'", "''") + "*'";
 				}
 				return String.Empty;
 				
@@ -117,7 +117,7 @@ namespace Telnorel {
 		private string __ordine_barcode_keypress(string var__ordine_key) {
 			try {
 				// An empty barcode field never triggers a search.
-				if (((Control)__ordine_barcode).Text == "") {
+				if (__ordine_barcode.Text == "") {
 					return String.Empty;
 				}
 				// Character 13 is Enter, the key that ends a barcode scan or a typed code. Only
@@ -135,7 +135,7 @@ namespace Telnorel {
 
 		private string __ordine_ordine_click() {
 			try {
-				((Control)__ordine_panel2).Visible = bool.Parse("true".ToLower(cul));
+				__ordine_panel2.Visible = bool.Parse("true".ToLower(cul));
 				inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 				return String.Empty;
 			} catch(Exception ex){
@@ -154,13 +154,13 @@ namespace Telnorel {
 				if (__ordine_table1.dataTable.DefaultView.Count.ToString(cul) == "0") {
 					return String.Empty;
 				}
-				((Control)__ordine_panel3).Visible = bool.Parse("false".ToLower(cul));
-				((Control)__ordine_barcode).Text = (string)__ordine_table1.GetCell("Barcode", (int)(double)__ordine_table1.CurrentCell.RowNumber, true);
+				__ordine_panel3.Visible = bool.Parse("false".ToLower(cul));
+				__ordine_barcode.Text = (string)__ordine_table1.GetCell("Barcode", __ordine_table1.CurrentCell.RowNumber, true);
 				// Quantity defaults to 1 for a found item, and the note field gets focus next.
-				__ordine_descrizione.Text = (string)__ordine_table1.GetCell("Descrizione", (int)(double)__ordine_table1.CurrentCell.RowNumber, true);
-				((Control)__ordine_note).Text = "";
-				((Control)__ordine_quantita).Text = "1";
-				((Control)__ordine_note).Focus();
+				__ordine_descrizione.Text = (string)__ordine_table1.GetCell("Descrizione", __ordine_table1.CurrentCell.RowNumber, true);
+				__ordine_note.Text = "";
+				__ordine_quantita.Text = "1";
+				__ordine_note.Focus();
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__ordine_trovato_click");
@@ -170,14 +170,14 @@ namespace Telnorel {
 
 		private string __ordine_articoli_click() {
 			try {
-				if (((System.Data.DataColumnCollection)__ordine_table1.dataTable.Columns).Count.ToString(cul) == "0") {
+				if (__ordine_table1.dataTable.Columns.Count.ToString(cul) == "0") {
 					return String.Empty;
 				}
-				((Control)__ordine_txtfilter).Text = "";
-				((System.Data.DataView)((System.Data.DataTable)__ordine_table1.dataTable).DefaultView).RowFilter = "";
-				((ListControl)__ordine_cmbcolumns).SelectedIndex = 0;
-				((Control)__ordine_panel3).Visible = bool.Parse("true".ToLower(cul));
-				((Control)__ordine_txtfilter).Focus();
+				__ordine_txtfilter.Text = "";
+				__ordine_table1.dataTable.DefaultView.RowFilter = "";
+				__ordine_cmbcolumns.SelectedIndex = 0;
+				__ordine_panel3.Visible = bool.Parse("true".ToLower(cul));
+				__ordine_txtfilter.Focus();
 				inputPanel.Enabled = bool.Parse("true".ToLower(cul));
 				return String.Empty;
 			} catch(Exception ex){
@@ -194,7 +194,7 @@ namespace Telnorel {
 				Application.DoEvents();
 				__ordine_nordine.Text = "DATI.TXT";
 				__ordine_aprifile_click();
-				((Control)__ordine_barcode).Focus();
+				__ordine_barcode.Focus();
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__ordine_timer1_tick");
@@ -213,22 +213,22 @@ namespace Telnorel {
 				// If the item file is missing, a message is shown, but the order table below is
 				// still prepared and loaded.
 				if ((!(System.IO.File.Exists(Path.Combine(b4pdir, var__main_fildatabitem)).ToString(cul).ToLower(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-					((int)MessageBox.Show("Database mancante", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+					MessageBox.Show("Database mancante", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					var__ordine_nofile = "0";
 				} else {
-					((Control)__ordine_hload).Visible = bool.Parse("true".ToLower(cul));
-					((Control)__ordine_hourglass).Visible = bool.Parse("true".ToLower(cul));
+					__ordine_hload.Visible = bool.Parse("true".ToLower(cul));
+					__ordine_hourglass.Visible = bool.Parse("true".ToLower(cul));
 					Application.DoEvents();
 					__ordine_table1.LoadCSV(var__main_fildatabitem, var__main_tise[1-1], bool.Parse("true".ToLower(cul)), bool.Parse("true".ToLower(cul)));
-					((Control)__ordine_hourglass).Visible = bool.Parse("false".ToLower(cul));
-					((Control)__ordine_txtfilter).Text = "";
+					__ordine_hourglass.Visible = bool.Parse("false".ToLower(cul));
+					__ordine_txtfilter.Text = "";
 					// The combo is rebuilt from the grid column mapping names. Its indexes then
 					// match the columns the filter code looks up by SelectedIndex.
 					__ordine_cmbcolumns.Items.Clear();
 					localS1 = "0";
 					// This is the upper bound, inclusive. With 4 columns the loop adds names 0 to
 					// 3. With 0 columns the bound is -1 and the combo stays empty.
-					localF1 = ((System.Data.DataColumnCollection)__ordine_table1.dataTable.Columns).Count - 1;
+					localF1 = __ordine_table1.dataTable.Columns.Count - 1;
 					localF2 = double.Parse(localS1, cul);
 					
 					while (localF2 <= localF1) {
@@ -238,7 +238,7 @@ namespace Telnorel {
 				}
 				// The columns are added only on the first load. This keeps Barcode, Qta, Lotto and
 				// Descrizione from being duplicated when the file is opened again.
-				if (((System.Data.DataColumnCollection)__ordine_table2.dataTable.Columns).Count.ToString(cul) == "0") {
+				if (__ordine_table2.dataTable.Columns.Count.ToString(cul) == "0") {
 					// Widths are multiplied by fixX so the grid scales with the screen. For
 					// example, 75 at a fixX of 2 becomes 150.
 					__ordine_table2.AddCol(typeof(String), "Barcode", (int)(75 * fixX), false);
@@ -272,7 +272,7 @@ namespace Telnorel {
 					}
 					__ordine_ricalcola();
 				}
-				((Control)__ordine_txtfilter).Focus();
+				__ordine_txtfilter.Focus();
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__ordine_aprifile_click");
@@ -282,14 +282,14 @@ namespace Telnorel {
 
 		private string __ordine_esciedit_click() {
 			try {
-				((Control)__ordine_panel2).Visible = bool.Parse("false".ToLower(cul));
+				__ordine_panel2.Visible = bool.Parse("false".ToLower(cul));
 				// Focus moves to the first required field that is still empty. The barcode check
 				// comes last, so an empty barcode wins over an empty quantity.
-				if (((Control)__ordine_quantita).Text == "") {
-					((Control)__ordine_quantita).Focus();
+				if (__ordine_quantita.Text == "") {
+					__ordine_quantita.Focus();
 				}
-				if (((Control)__ordine_barcode).Text == "") {
-					((Control)__ordine_barcode).Focus();
+				if (__ordine_barcode.Text == "") {
+					__ordine_barcode.Focus();
 				}
 				return String.Empty;
 			} catch(Exception ex){
@@ -619,15 +619,15 @@ string var__ann_message = "";
 try {
 // Same two-step question as on exit from editing, but here both tables are discarded and nothing
 // is saved.
-if((bool)(__ordine_table2.dataTable.DefaultView.Count.ToString(cul) == "0")) {
+if(__ordine_table2.dataTable.DefaultView.Count.ToString(cul) == "0") {
 var__ann_message = ((int)System.Windows.Forms.MessageBox.Show("Abbandonare ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 if(LCompareEqual(var__ann_message,"7"))	 return "";
 }
-if((bool)(__ordine_table2.dataTable.DefaultView.Count > 0)) {
+if(__ordine_table2.dataTable.DefaultView.Count > 0) {
 var__ann_message = ((int)System.Windows.Forms.MessageBox.Show("Annulare l'acquisizione ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 if(LCompareEqual(var__ann_message,"7"))	 return "";
 }
-((Control)__ordine_panel3).Visible = bool.Parse("false".ToLower(cul));
+__ordine_panel3.Visible = bool.Parse("false".ToLower(cul));
 inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 __ordine_table1.dataTable.Clear();
 __ordine_table1.dataTable.AcceptChanges();
@@ -667,31 +667,31 @@ err__ordine_cercabarcode = 0;
 __ordine_descrizione.ForeColor = System.Drawing.Color.FromArgb(0,0,0);
 System.Windows.Forms.Application.DoEvents();
 // Substring match: any barcode containing the scanned text passes the filter.
-__ordine_table1.dataTable.DefaultView.RowFilter = "Barcode"+" LIKE '*"+__ordine_escapelike(((Control)__ordine_barcode).Text)+"*'";
-if((bool)(__ordine_table1.dataTable.DefaultView.Count.ToString(cul) == "0")) {
+__ordine_table1.dataTable.DefaultView.RowFilter = "Barcode"+" LIKE '*"+__ordine_escapelike(__ordine_barcode.Text)+"*'";
+if(__ordine_table1.dataTable.DefaultView.Count.ToString(cul) == "0") {
 __ordine_descrizione.ForeColor = System.Drawing.Color.FromArgb(255,0,0);
 System.Windows.Forms.Application.DoEvents();
 __ordine_descrizione.Text = "Articolo non presente";
 __ordine_prezzo.Text = "";
-((Control)__ordine_note).Text = "";
-((Control)__ordine_quantita).Text = "";
-((Control)__ordine_quantita).Focus();
+__ordine_note.Text = "";
+__ordine_quantita.Text = "";
+__ordine_quantita.Focus();
 return "";
 }
-((Control)__ordine_barcode).Text = (string)__ordine_table1.GetCell("Barcode",(int)(double)__ordine_table1.CurrentCell.RowNumber,true);
-__ordine_descrizione.Text = (string)__ordine_table1.GetCell("Descrizione",(int)(double)__ordine_table1.CurrentCell.RowNumber,true);
-((Control)__ordine_note).Text = "";
-((Control)__ordine_quantita).Text = "";
-((Control)__ordine_quantita).Focus();
+__ordine_barcode.Text = (string)__ordine_table1.GetCell("Barcode",__ordine_table1.CurrentCell.RowNumber,true);
+__ordine_descrizione.Text = (string)__ordine_table1.GetCell("Descrizione",__ordine_table1.CurrentCell.RowNumber,true);
+__ordine_note.Text = "";
+__ordine_quantita.Text = "";
+__ordine_quantita.Focus();
 return "";
 }
 __ordine_descrizione.ForeColor = System.Drawing.Color.FromArgb(255,0,0);
 System.Windows.Forms.Application.DoEvents();
 __ordine_descrizione.Text = "Articolo non presente";
 __ordine_prezzo.Text = "";
-((Control)__ordine_note).Text = "";
-((Control)__ordine_quantita).Text = "";
-((Control)__ordine_quantita).Focus();
+__ordine_note.Text = "";
+__ordine_quantita.Text = "";
+__ordine_quantita.Focus();
 return "";
 } catch(Exception e){if(var__err__ordine_cercabarcode > 0) {lastError = e;
 err__ordine_cercabarcode = var__err__ordine_cercabarcode;
@@ -749,7 +749,7 @@ try {
 		System.Windows.Forms.Application.DoEvents();
 		// AcceptChanges after Delete removes the row for good rather than leaving it marked as
 		// deleted.
-		__ordine_table2.dataTable.DefaultView[(int)(__ordine_table2.dataTable.DefaultView.Count-1)].Delete();
+		__ordine_table2.dataTable.DefaultView[__ordine_table2.dataTable.DefaultView.Count-1].Delete();
 		__ordine_table2.dataTable.AcceptChanges();
 		System.Windows.Forms.Application.DoEvents();
 	}

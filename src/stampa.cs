@@ -113,7 +113,7 @@ namespace Telnorel {
                     // with the port closed and the status shown in red.
                     if (err__stampa_stampa40 == 1) {
                         err__stampa_stampa40 = 0;
-                        System.Windows.Forms.MessageBox.Show("Errore di comunicazione", "ordini", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+                        System.Windows.Forms.MessageBox.Show("Errore di comunicazione", "ordini", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         System.Windows.Forms.Application.DoEvents();
                         if (__stampa_serial.PortOpen.ToString(cul).ToLower(cul) == "true") {
                             __stampa_serial.PortOpen = bool.Parse("false".ToLower(cul));
@@ -128,7 +128,7 @@ namespace Telnorel {
 
                 // A file with the same type, number and order name exists once the document has
                 // been printed, so the user is asked before printing it again.
-                if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_pathfile + __stampa_tipdoc.Items[(int)(double)__stampa_tipdoc.SelectedIndex].ToString() + "-" + __stampa_ndoc.Text + "-" + __stampa_nordine.Text + ".txt")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+                if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_pathfile + __stampa_tipdoc.Items[__stampa_tipdoc.SelectedIndex].ToString() + "-" + __stampa_ndoc.Text + "-" + __stampa_nordine.Text + ".txt")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
                     path6 = ((int)System.Windows.Forms.MessageBox.Show("Il file e' gia stato stampato, continuare ?", "ordini", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
                     System.Windows.Forms.Application.DoEvents();
                     if (this.LCompareEqual(path6, "7")) {
@@ -153,7 +153,7 @@ namespace Telnorel {
                 path3 = "1";
                 // Number of copies comes from the combo; a selection of "2" runs the body twice,
                 // asking to align paper before the second.
-                dl2 = double.Parse(__stampa_copie.Items[(int)(double)__stampa_copie.SelectedIndex].ToString(), cul);
+                dl2 = double.Parse(__stampa_copie.Items[__stampa_copie.SelectedIndex].ToString(), cul);
                 dl3 = double.Parse(path3, cul);
                 while (dl3 <= dl2) {
                     int am;
@@ -183,7 +183,7 @@ namespace Telnorel {
                     __stampa_pausa();
                     __stampa_serial.Output(path11 + path10);
                     __stampa_pausa();
-                    __stampa_serial.Output(__stampa_tipdoc.Items[(int)(double)__stampa_tipdoc.SelectedIndex].ToString() + " N. " + __stampa_ndoc.Text + "  ");
+                    __stampa_serial.Output(__stampa_tipdoc.Items[__stampa_tipdoc.SelectedIndex].ToString() + " N. " + __stampa_ndoc.Text + "  ");
                     __stampa_pausa();
                     __stampa_serial.Output("Del " + System.DateTime.Now.Day.ToString(cul) + "/" + System.DateTime.Now.Month.ToString(cul) + "/" + System.DateTime.Now.Year.ToString(cul) + path10);
                     __stampa_pausa();
@@ -302,7 +302,7 @@ namespace Telnorel {
 
 private string __stampa_pausa() {try {
 // The pause length is taken from the selected entry, read as milliseconds by Thread.Sleep.
-Thread.Sleep((int)(double)(double.Parse(__stampa_interpause.Items[(int)(double)((ListControl)__stampa_interpause).SelectedIndex].ToString(),cul)));
+Thread.Sleep((int)double.Parse(__stampa_interpause.Items[__stampa_interpause.SelectedIndex].ToString(),cul));
 return "";
 } catch(Exception e){ShowError(e,"__stampa_pausa");return "";
 }}
@@ -335,7 +335,7 @@ try {
 	// Builds a separator of 60 dashes. The counter runs from 1 to 60 inclusive.
 	while (s<=r) {
 		m = m + "-";
-		q=((double)(s=s+1)).ToString(cul);
+		q=(s=s+1).ToString(cul);
 	}
 	// Company name is cut to 48 characters so that the VAT number after it stays on one line.
 	c = Other.SubString(var__main_azraso,0,48);
@@ -356,7 +356,7 @@ try {
 	d = "0";
 	// Rows are read through DefaultView, so the file follows the grid's current sort and filter.
 	// With an empty view t is -1 and no item lines are written.
-	t = ((double)(__modif_table2.dataTable.DefaultView.Count-1));
+	t = __modif_table2.dataTable.DefaultView.Count-1;
 	u = double.Parse(d,cul);
 	while (u<=t) {
 		// Fields are cut to fixed widths (13, 15, 9, 9, 9) to keep the columns aligned on the
@@ -375,7 +375,7 @@ try {
 			e = p + "         " + i;
 		}
 		((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(e);
-		d=((double)(u=u+1)).ToString(cul);
+		d=(u=u+1).ToString(cul);
 	}
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(m);
 	// Label widths of 30 and 11 place the totals under the quantity and total columns of the item
@@ -443,7 +443,7 @@ try {
 	e = double.Parse(c,cul);
 	while (e<=d) {
 		__stampa_seriale.Items.Add(c);
-		c=((double)(e=e+1)).ToString(cul);
+		c=(e=e+1).ToString(cul);
 	}
 	// var__main_portacom is used as a zero-based index. An empty value selects port 1.
 	__stampa_seriale.SelectedIndex = (int)(var__main_portacom=="" ? 0d : double.Parse(var__main_portacom,cul));
@@ -453,7 +453,7 @@ try {
 	while (i<=g) {
 		// Pauses run from 100 to 1500 in steps of 100. Index 11 selects 1200.
 		__stampa_interpause.Items.Add(((c=="" ? 0d : double.Parse(c,cul))*100).ToString(cul));
-		c=((double)(i=i+1)).ToString(cul);
+		c=(i=i+1).ToString(cul);
 	}
 	__stampa_interpause.SelectedIndex = 11;
 	c = "1";
@@ -461,7 +461,7 @@ try {
 	n = double.Parse(c,cul);
 	while (n<=m) {
 		__stampa_copie.Items.Add(c);
-		c=((double)(n=n+1)).ToString(cul);
+		c=(n=n+1).ToString(cul);
 	}
 	__stampa_copie.SelectedIndex = 0;
 	__stampa_col60.Checked = bool.Parse(var__main_colonne.ToLower(cul));
@@ -515,7 +515,7 @@ try {
 	if (htControls["__stampa_serial"]!=null) CEnhancedObject.htShemotAzamim.Remove(htControls["__stampa_serial"]);
 	// Port number is the list index +1, opened at 9600 baud, no parity, 8 data bits and 1 stop
 	// bit.
-	__stampa_serial = new Serial.Serial((int)((double)(__stampa_seriale.SelectedIndex+1)),9600,"N",8,1f);
+	__stampa_serial = new Serial.Serial(__stampa_seriale.SelectedIndex+1,9600,"N",8,1f);
 	htControls["__stampa_serial"]=__stampa_serial;
 	CEnhancedObject.htShemotAzamim[__stampa_serial]= "__stampa_serial";
 	var__stampa_flagi = "0";
@@ -812,7 +812,7 @@ return p;
     				// the port if it was left open.
     				if( err__stampa_connetti_click == 1){
     					err__stampa_connetti_click = 0;
-    					((int)MessageBox.Show("Impossibile connettersi","ordini", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+    					MessageBox.Show("Impossibile connettersi","ordini", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
     					Application.DoEvents();
     					if( (__stampa_serial.PortOpen.ToString(cul).ToLower(cul)) == "true"){
     						__stampa_serial.PortOpen = bool.Parse("false".ToLower(cul));
@@ -833,7 +833,7 @@ return p;
     			if( htControls["__stampa_serial"] != null){
     				CEnhancedObject.htShemotAzamim.Remove(htControls["__stampa_serial"]);
     			}
-    			__stampa_serial = (Serial.Serial)(new  Serial.Serial((int)(__stampa_seriale.SelectedIndex + 1),9600,"N",8,1));
+    			__stampa_serial = new Serial.Serial(__stampa_seriale.SelectedIndex + 1,9600,"N",8,1);
     			htControls["__stampa_serial"] = __stampa_serial;
     			CEnhancedObject.htShemotAzamim[__stampa_serial] = "__stampa_serial";
     			// The timeout is 19000 ms.

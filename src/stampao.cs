@@ -11,7 +11,7 @@ namespace Telnorel {
 			try {
 				// The selected pause entry is parsed as a number of milliseconds. It goes through
 				// double so that decimal text is accepted, then is truncated to int.
-				Thread.Sleep((int)double.Parse(((string)(__stampao_interpause.Items[(int)(double)((ListControl)__stampao_interpause).SelectedIndex]).ToString()), cul));
+				Thread.Sleep((int)double.Parse(__stampao_interpause.Items[__stampao_interpause.SelectedIndex].ToString(), cul));
 				return String.Empty;
 			} catch(Exception ex){
 				ShowError(ex, "__stampao_pausa");
@@ -294,7 +294,7 @@ try {
 // matches the stored counter, saves the counter and archives the order file. The file name is path
 // prefix + document type + "-" + number + "-" + order name + ".txt", and false overwrites any
 // earlier file with the same name.
-htStreams.Add("_stampao_c1",new CStreamWriter(Path.Combine(b4pdir,var__main_pathfile + __stampao_tipdoc.Items[(int)(double)((ListControl)__stampao_tipdoc).SelectedIndex].ToString() + "-" + ((Control)__stampao_ndoc).Text + "-" + __stampao_nordine.Text + ".txt"),false,System.Text.Encoding.UTF8));
+htStreams.Add("_stampao_c1",new CStreamWriter(Path.Combine(b4pdir,var__main_pathfile + __stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex].ToString() + "-" + __stampao_ndoc.Text + "-" + __stampao_nordine.Text + ".txt"),false,System.Text.Encoding.UTF8));
 // Builds a rule of 61 dashes: the loop runs for counter values 1 through 60 inclusive.
 var__sdoc_counter = "1";
 var__sdoc_limit = double.Parse(@"60",cul);
@@ -305,23 +305,23 @@ double var__sdoc_next = var__sdoc_index = var__sdoc_index + 1d;
 var__sdoc_counter = var__sdoc_next.ToString(cul);
 }
 // Company name is cut to 48 characters so the VAT number after it stays on the same line.
-var__sdoc_linea = Other.SubString((string)var__main_azraso,0,48);
+var__sdoc_linea = Other.SubString(var__main_azraso,0,48);
 var__sdoc_linea = var__sdoc_linea + " " + var__main_azpiva;
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linea);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__main_azindi);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__main_azcit + "  " + var__main_azprov);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linetot);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine(__stampao_tipdoc.Items[(int)(double)((ListControl)__stampao_tipdoc).SelectedIndex].ToString() + " N. " + ((Control)__stampao_ndoc).Text + "  Del " + DateTime.Now.Day.ToString(cul) + "/" + DateTime.Now.Month.ToString(cul) + "/" + DateTime.Now.Year.ToString(cul));
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linetot);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linea);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__main_azindi);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__main_azcit + "  " + var__main_azprov);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linetot);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(__stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex].ToString() + " N. " + __stampao_ndoc.Text + "  Del " + DateTime.Now.Day.ToString(cul) + "/" + DateTime.Now.Month.ToString(cul) + "/" + DateTime.Now.Year.ToString(cul));
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linetot);
 // Customer code is cut to 48 characters for the same reason, with the customer VAT number
 // appended.
-var__sdoc_linea = Other.SubString((string)__stampao_cocli.Text,0,48);
+var__sdoc_linea = Other.SubString(__stampao_cocli.Text,0,48);
 var__sdoc_linea = var__sdoc_linea + " " + __stampao_piva.Text;
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linea);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)__stampao_rasoc.Text);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)__stampao_indir.Text);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)__stampao_citta.Text + "  " + __stampao_prov.Text);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linetot);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linea);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(__stampao_rasoc.Text);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(__stampao_indir.Text);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(__stampao_citta.Text + "  " + __stampao_prov.Text);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linetot);
 // Walks every row of the order table through its default view; with zero rows the limit is -1 and
 // no item line is written.
 var__sdoc_row = "0";
@@ -338,27 +338,27 @@ var__sdoc_totit = Other.SubString(((string)__ordine_table2.GetCell("Totale",(int
 // With descriptions enabled a line holds barcode, description, quantity, price and total;
 // otherwise only barcode and quantity.
 if(LCompareEqual(var__main_showdesc,"true")) {
-var__sdoc_linea = String.Concat((string)var__sdoc_i," ", (string)var__sdoc_destit," ", (string)var__sdoc_qtat," ", (string)var__sdoc_pretit," ", (string)var__sdoc_totit);
+var__sdoc_linea = String.Concat(var__sdoc_i," ", var__sdoc_destit," ", var__sdoc_qtat," ", var__sdoc_pretit," ", var__sdoc_totit);
 } else {
 var__sdoc_linea = var__sdoc_i + "         " + var__sdoc_qtat;
 }
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linea);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linea);
 double var__sdoc_nextrow = var__sdoc_index = var__sdoc_index + 1d;
 var__sdoc_row = var__sdoc_nextrow.ToString(cul);
 }
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_linetot);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_linetot);
 // Label texts are cut to fixed widths of 30 and 11 so the totals line up under the item columns.
 var__sdoc_doc = Other.SubString("                        P.zi ",0,30);
-var__sdoc_qtat = Other.SubString((string)__stampao_totpezzi.Text,0,9);
+var__sdoc_qtat = Other.SubString(__stampao_totpezzi.Text,0,9);
 var__sdoc_linepiva = Other.SubString("   Imp Eur ",0,11);
-var__sdoc_totit = Other.SubString((string)__stampao_totordine.Text,0,9);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_doc + var__sdoc_qtat + var__sdoc_linepiva + var__sdoc_totit);
+var__sdoc_totit = Other.SubString(__stampao_totordine.Text,0,9);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_doc + var__sdoc_qtat + var__sdoc_linepiva + var__sdoc_totit);
 ((StreamWriter)htStreams["_stampao_c1"]).WriteLine("");
 var__sdoc_doc = Other.SubString("                     IVA Eur ",0,30);
-var__sdoc_qtat = Other.SubString((string)__stampao_totiva.Text,0,9);
+var__sdoc_qtat = Other.SubString(__stampao_totiva.Text,0,9);
 var__sdoc_linepiva = Other.SubString("   Tot Eur ",0,11);
-var__sdoc_totit = Other.SubString((string)__stampao_totlord.Text,0,9);
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__sdoc_doc + var__sdoc_qtat + var__sdoc_linepiva + var__sdoc_totit);
+var__sdoc_totit = Other.SubString(__stampao_totlord.Text,0,9);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__sdoc_doc + var__sdoc_qtat + var__sdoc_linepiva + var__sdoc_totit);
 // The stream must be closed and removed before the same key "_stampao_c1" is added again below, or
 // Add throws on the duplicate key.
 if(htStreams.Contains("_stampao_c1")) {((IStream)htStreams["_stampao_c1"]).Close();
@@ -367,9 +367,9 @@ GC.Collect();
 }
 // The counter file and the archive step run only when automatic numbering is on and the document
 // number equals the stored counter; a number typed by hand leaves both untouched.
-if(!((bool)(LCompareEqual(var__main_nupro,"true")) && (bool)(RCompareEqual(((Control)__stampao_ndoc).Text,var__stampao_nprogressivo)))) return ""; else {
+if(!(LCompareEqual(var__main_nupro,"true") && RCompareEqual(__stampao_ndoc.Text,var__stampao_nprogressivo))) return ""; else {
 htStreams.Add("_stampao_c1",new CStreamWriter(Path.Combine(b4pdir,@"progres.ini"),false,System.Text.Encoding.UTF8));
-((StreamWriter)htStreams["_stampao_c1"]).WriteLine((string)var__stampao_nprogressivo);
+((StreamWriter)htStreams["_stampao_c1"]).WriteLine(var__stampao_nprogressivo);
 if(htStreams.Contains("_stampao_c1")) {((IStream)htStreams["_stampao_c1"]).Close();
 htStreams.Remove("_stampao_c1");
 GC.Collect();
@@ -377,7 +377,7 @@ GC.Collect();
 // The order file is renamed by copy-then-delete to order + "." + number + "." + type, overwriting
 // any earlier copy, so it drops out of the open-order list.
 if(File.Exists(Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text)).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-File.Copy(Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text),Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text + "." + ((Control)__stampao_ndoc).Text + "." + __stampao_tipdoc.Items[(int)(double)((ListControl)__stampao_tipdoc).SelectedIndex].ToString()),true);
+File.Copy(Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text),Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text + "." + __stampao_ndoc.Text + "." + __stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex].ToString()),true);
 File.Delete(Path.Combine(b4pdir,var__main_pathfile + __stampao_nordine.Text));
 }
 // Marks the document as saved, which makes the exit handler warn that it can no longer be
@@ -398,7 +398,7 @@ string var__stam_flag = "";
 try {
 // The warning appears only after the document was saved and the order file archived, because from
 // then on it can no longer be reprinted.
-if((bool)(LCompareEqual(var__stampao_flagi,"1"))) {
+if(LCompareEqual(var__stampao_flagi,"1")) {
 var__stam_flag = ((int)System.Windows.Forms.MessageBox.Show("Uscendo ora non sara piu possibile ristampare questo file !!  Uscire ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 System.Windows.Forms.Application.DoEvents();
 if(LCompareEqual(var__stam_flag,"7"))	 return "";
@@ -441,7 +441,7 @@ try {
 			c = "";
 			return c;
 		}
-		__stampao_serial.CommPort = (int)(__stampao_seriale.SelectedIndex+1);
+		__stampao_serial.CommPort = __stampao_seriale.SelectedIndex+1;
 		__stampao_serial.BitRate = 9600;
 		// Timeout is set to 9000 before the port is opened, so the open uses these settings.
 		__stampao_serial.Timeout = 9000;
@@ -453,7 +453,7 @@ try {
 		c = "";
 		return c;
 	}
-	((int)System.Windows.Forms.MessageBox.Show("Impossibile connettersi","ordini",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+	System.Windows.Forms.MessageBox.Show("Impossibile connettersi","ordini",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 	System.Windows.Forms.Application.DoEvents();
 	if (__stampao_serial.PortOpen.ToString(cul).ToLower(cul)=="true") {
 		__stampao_serial.PortOpen = bool.Parse("false".ToLower(cul));
@@ -501,7 +501,7 @@ return __stampao_errcom();
 // Only this existence check and its prompt run before stato is set, so an exception here goes to
 // ShowError and is not retried. Answering No (DialogResult.No, value 7) returns without printing
 // anything.
-if (Convert.ToString(File.Exists(Path.Combine(b4pdir,var__main_pathfile+Convert.ToString(__stampao_tipdoc.Items[(int)__stampao_tipdoc.SelectedIndex],cul)+"-"+__stampao_ndoc.Text+"-"+__stampao_nordine.Text+".txt")),cul).ToLower(cul).ToLower(cul)=="true")
+if (Convert.ToString(File.Exists(Path.Combine(b4pdir,var__main_pathfile+Convert.ToString(__stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex],cul)+"-"+__stampao_ndoc.Text+"-"+__stampao_nordine.Text+".txt")),cul).ToLower(cul).ToLower(cul)=="true")
 {risposta=Convert.ToString((int)MessageBox.Show("Il file e' gia stato stampato, continuare ?","ordini",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1),cul);
 Application.DoEvents();
 if (LCompareEqual(risposta,"7"))
@@ -528,7 +528,7 @@ contSep=contSep+1;contatore=Convert.ToString(contSep,cul);
 // This control sequence is sent once per print job, not once per copy.
 __stampao_serial.Output(Convert.ToString('\u001B',cul)+"M"+Convert.ToString('\u0001',cul));
 copia="1";
-numCopie=Convert.ToDouble(Convert.ToString(__stampao_copie.Items[(int)__stampao_copie.SelectedIndex],cul),cul);
+numCopie=Convert.ToDouble(Convert.ToString(__stampao_copie.Items[__stampao_copie.SelectedIndex],cul),cul);
 contCopia=Convert.ToDouble(copia,cul);
 // Copies are numbered from 1 up to the value chosen in __stampao_copie. From the second copy on,
 // the user must confirm the paper is aligned. Answering No stops the job before __stampao_salvadoc
@@ -554,7 +554,7 @@ __stampao_serial.Output(var__main_azcit+"  "+var__main_azprov+crlf);
 __stampao_pausa();
 __stampao_serial.Output(separatore+crlf);
 __stampao_pausa();
-__stampao_serial.Output(Convert.ToString(__stampao_tipdoc.Items[(int)__stampao_tipdoc.SelectedIndex],cul)+" N. "+__stampao_ndoc.Text+"  ");
+__stampao_serial.Output(Convert.ToString(__stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex],cul)+" N. "+__stampao_ndoc.Text+"  ");
 __stampao_pausa();
 // The day and month are not zero-padded, so day 5 of month 3 prints as "5/3/".
 __stampao_serial.Output("Del "+Convert.ToString(DateTime.Now.Day,cul)+"/"+Convert.ToString(DateTime.Now.Month,cul)+"/"+Convert.ToString(DateTime.Now.Year,cul)+crlf);
@@ -661,7 +661,7 @@ riga=localVars[0];
 return __stampao_errcom();
 };
 }
-if (Convert.ToString(File.Exists(Path.Combine(b4pdir,var__main_pathfile+Convert.ToString(__stampao_tipdoc.Items[(int)__stampao_tipdoc.SelectedIndex],cul)+"-"+__stampao_ndoc.Text+"-"+__stampao_nordine.Text+".txt")),cul).ToLower(cul).ToLower(cul)=="true")
+if (Convert.ToString(File.Exists(Path.Combine(b4pdir,var__main_pathfile+Convert.ToString(__stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex],cul)+"-"+__stampao_ndoc.Text+"-"+__stampao_nordine.Text+".txt")),cul).ToLower(cul).ToLower(cul)=="true")
 {risposta=Convert.ToString((int)MessageBox.Show("Il file e' gia stato stampato, continuare ?","ordini",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1),cul);
 Application.DoEvents();
 if (LCompareEqual(risposta,"7"))
@@ -686,7 +686,7 @@ contSep=contSep+1;contatore=Convert.ToString(contSep,cul);
  ;
 __stampao_serial.Output(Convert.ToString('\u001B',cul)+"M"+Convert.ToString('\u0001',cul));
 copia="1";
-numCopie=Convert.ToDouble(Convert.ToString(__stampao_copie.Items[(int)__stampao_copie.SelectedIndex],cul),cul);
+numCopie=Convert.ToDouble(Convert.ToString(__stampao_copie.Items[__stampao_copie.SelectedIndex],cul),cul);
 contCopia=Convert.ToDouble(copia,cul);
 while (contCopia<=numCopie)
 {if ((Convert.ToDouble((copia=="")?"0":copia,cul)>1))
@@ -708,7 +708,7 @@ __stampao_serial.Output(var__main_azcit+"  "+var__main_azprov+crlf);
 __stampao_pausa();
 __stampao_serial.Output(separatore+crlf);
 __stampao_pausa();
-__stampao_serial.Output(Convert.ToString(__stampao_tipdoc.Items[(int)__stampao_tipdoc.SelectedIndex],cul)+" N. "+__stampao_ndoc.Text+"  ");
+__stampao_serial.Output(Convert.ToString(__stampao_tipdoc.Items[__stampao_tipdoc.SelectedIndex],cul)+" N. "+__stampao_ndoc.Text+"  ");
 __stampao_pausa();
 __stampao_serial.Output("Del "+Convert.ToString(DateTime.Now.Day,cul)+"/"+Convert.ToString(DateTime.Now.Month,cul)+"/"+Convert.ToString(DateTime.Now.Year,cul)+crlf);
 __stampao_pausa();
