@@ -296,7 +296,7 @@ return b;
 		string __acqui_btnfilter_click ()
 		{
 			string filter = "";
-			int RESUMELEVEL19100 = 0;
+			int resumeLevel = 0;
 			try
 			{
 				// Re-entry after an exception. With level 1 the method just returns, so filtering
@@ -310,7 +310,7 @@ return b;
 						return "";
 					}
 				}
-				RESUMELEVEL19100 = 1;
+				resumeLevel = 1;
 				filter = __acqui_txtfilter.Text;
 				// Spaces are removed only for this emptiness test. The filter itself uses the text
 				// as typed.
@@ -376,10 +376,10 @@ return b;
 				return "";
 			} catch (Exception e)
 				{
-					if (RESUMELEVEL19100 > 0)
+					if (resumeLevel > 0)
 					{
 						lastError = e;
-						err__acqui_btnfilter_click = RESUMELEVEL19100;
+						err__acqui_btnfilter_click = resumeLevel;
 						localVars = new string[] {filter};
 						return __acqui_btnfilter_click();
 					}

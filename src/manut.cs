@@ -221,9 +221,9 @@ return b;
 		{
 			string count = "";
 			string index = "";
-			double __localstep19300;
-			double __state19300;
-			double __limit19300;
+			double indexStep;
+			double indexState;
+			double indexLimit;
 			try
 			{
 				// The list is rebuilt only when the box is checked. Files are appended grouped by
@@ -236,62 +236,62 @@ return b;
 					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.CC");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
-					__localstep19300 = 1.0;
-					__state19300 = Double.Parse (index, cul);
+					indexStep = 1.0;
+					indexState = Double.Parse (index, cul);
 					// No matching files gives a limit of -1, so the loop does not run.
-					__limit19300 = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
-					while (((__localstep19300 > 0) ? (__state19300 <= __limit19300) : (__state19300 >= __limit19300)))
+					indexLimit = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
+					while (((indexStep > 0) ? (indexState <= indexLimit) : (indexState >= indexLimit)))
 					 {
 						__manut_filelist.Items.Add (__manut_filearray [(int) ((index == "") ? 0 : Double.Parse (index, cul))].ToString ());
-						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
+						index = (indexState = (indexState + indexStep)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
 					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.DT");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
-					__localstep19300 = 1.0;
-					__state19300 = Double.Parse (index, cul);
-					__limit19300 = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
-					while (((__localstep19300 > 0) ? (__state19300 <= __limit19300) : (__state19300 >= __limit19300)))
+					indexStep = 1.0;
+					indexState = Double.Parse (index, cul);
+					indexLimit = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
+					while (((indexStep > 0) ? (indexState <= indexLimit) : (indexState >= indexLimit)))
 					 {
 						__manut_filelist.Items.Add (__manut_filearray [(int) ((index == "") ? 0 : Double.Parse (index, cul))].ToString ());
-						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
+						index = (indexState = (indexState + indexStep)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
 					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.FT");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
-					__localstep19300 = 1.0;
-					__state19300 = Double.Parse (index, cul);
-					__limit19300 = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
-					while (((__localstep19300 > 0) ? (__state19300 <= __limit19300) : (__state19300 >= __limit19300)))
+					indexStep = 1.0;
+					indexState = Double.Parse (index, cul);
+					indexLimit = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
+					while (((indexStep > 0) ? (indexState <= indexLimit) : (indexState >= indexLimit)))
 					 {
 						__manut_filelist.Items.Add (__manut_filearray [(int) ((index == "") ? 0 : Double.Parse (index, cul))].ToString ());
-						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
+						index = (indexState = (indexState + indexStep)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
 					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.BC");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
-					__localstep19300 = 1.0;
-					__state19300 = Double.Parse (index, cul);
-					__limit19300 = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
-					while (((__localstep19300 > 0) ? (__state19300 <= __limit19300) : (__state19300 >= __limit19300)))
+					indexStep = 1.0;
+					indexState = Double.Parse (index, cul);
+					indexLimit = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
+					while (((indexStep > 0) ? (indexState <= indexLimit) : (indexState >= indexLimit)))
 					 {
 						__manut_filelist.Items.Add (__manut_filearray [(int) ((index == "") ? 0 : Double.Parse (index, cul))].ToString ());
-						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
+						index = (indexState = (indexState + indexStep)).ToString (cul);
 					}
 					__manut_filearray.Clear ();
 					Other.FileSearch ("__manut_filearray", var__main_pathfile, "*.BS");
 					count = __manut_filearray.Count.ToString (cul);
 					index = "0";
-					__localstep19300 = 1.0;
-					__state19300 = Double.Parse (index, cul);
-					__limit19300 = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
-					while (((__localstep19300 > 0) ? (__state19300 <= __limit19300) : (__state19300 >= __limit19300)))
+					indexStep = 1.0;
+					indexState = Double.Parse (index, cul);
+					indexLimit = ((count == "") ? 0 : Double.Parse (count, cul)) - 1;
+					while (((indexStep > 0) ? (indexState <= indexLimit) : (indexState >= indexLimit)))
 					 {
 						__manut_filelist.Items.Add (__manut_filearray [(int) ((index == "") ? 0 : Double.Parse (index, cul))].ToString ());
-						index = (__state19300 = (__state19300 + __localstep19300)).ToString (cul);
+						index = (indexState = (indexState + indexStep)).ToString (cul);
 					}
 				}
 				// Selects the first entry even when the list was not rebuilt.

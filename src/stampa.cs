@@ -65,51 +65,51 @@ namespace Telnorel {
         }
 
         private string __stampa_stampa40() {
-            string path1 = "";
-            string path2 = "";
-            string path3 = "";
-            string path4 = "";
-            string path5 = "";
-            string path6 = "";
-            string path7 = "";
-            string path9 = "";
-            string path10 = "";
-            string path11 = "";
-            string path12 = "";
-            string path13 = "";
-            string path14 = "";
-            string path15 = "";
-            string path16 = "";
-            int label1 = 0;
-            double dl0;
-            double dl1;
-            double dl2;
-            double dl3;
-            double dl4;
-            double dl5;
-            double dl6;
-            double dl7;
+            string caption = "";
+            string row = "";
+            string copy = "";
+            string amount = "";
+            string line = "";
+            string answer = "";
+            string description = "";
+            string quantity = "";
+            string newline = "";
+            string separator = "";
+            string price = "";
+            string label = "";
+            string header = "";
+            string barcode = "";
+            string counter = "";
+            int resumeLevel = 0;
+            double dashLimit;
+            double dashState;
+            double copyLimit;
+            double copyState;
+            double rowLimit;
+            double rowState;
+            double feedLimit;
+            double feedState;
             try {
                 // Re-entry after a caught exception: local state is restored from localVars in the
                 // exact reverse of the order saved in the catch block, then a communication error
                 // is shown and the port is closed.
                 if (err__stampa_stampa40 > 0) {
-                    path16 = localVars[14];
-                    path15 = localVars[13];
-                    path14 = localVars[12];
-                    path13 = localVars[11];
-                    path10 = localVars[10];
-                    path12 = localVars[9];
-                    path11 = localVars[8];
-                    path9 = localVars[7];
-                    path7 = localVars[6];
-                    path6 = localVars[5];
-                    path5 = localVars[4];
-                    path2 = localVars[3];
-                    path3 = localVars[2];
-                    path1 = localVars[1];
-                    path4 = localVars[0];
-                    // Only label1 value 1 is ever saved, so any failure during printing ends here
+                    counter = localVars[14];
+                    barcode = localVars[13];
+                    header = localVars[12];
+                    label = localVars[11];
+                    newline = localVars[10];
+                    price = localVars[9];
+                    separator = localVars[8];
+                    quantity = localVars[7];
+                    description = localVars[6];
+                    answer = localVars[5];
+                    line = localVars[4];
+                    row = localVars[3];
+                    copy = localVars[2];
+                    caption = localVars[1];
+                    amount = localVars[0];
+                    // Only resumeLevel value 1 is ever saved, so any failure during printing ends here
                     // with the port closed and the status shown in red.
                     if (err__stampa_stampa40 == 1) {
                         err__stampa_stampa40 = 0;
@@ -129,39 +129,36 @@ namespace Telnorel {
                 // A file with the same type, number and order name exists once the document has
                 // been printed, so the user is asked before printing it again.
                 if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_pathfile + __stampa_tipdoc.Items[__stampa_tipdoc.SelectedIndex].ToString() + "-" + __stampa_ndoc.Text + "-" + __stampa_nordine.Text + ".txt")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-                    path6 = ((int)System.Windows.Forms.MessageBox.Show("Il file e' gia stato stampato, continuare ?", "ordini", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+                    answer = ((int)System.Windows.Forms.MessageBox.Show("Il file e' gia stato stampato, continuare ?", "ordini", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
                     System.Windows.Forms.Application.DoEvents();
-                    if (this.LCompareEqual(path6, "7")) {
+                    if (this.LCompareEqual(answer, "7")) {
                         return "";
                     }
                 }
 
                 // From here on a failure is handled by the recovery path rather than a plain error
                 // message.
-                label1 = 1;
-                path10 = '\r'.ToString(cul) + '\n'.ToString(cul);
-                path16 = "1";
+                resumeLevel = 1;
+                newline = '\r'.ToString(cul) + '\n'.ToString(cul);
+                counter = "1";
                 // Builds a separator of 42 dashes, one per iteration for counts 1 through 42.
-                dl0 = 42;
-                dl1 = double.Parse(path16, cul);
-                while (dl1 <= dl0) {
-                    path11 = path11 + "-";
-                    double al = dl1 = dl1 + 1;
-                    path16 = al.ToString(cul);
+                dashLimit = 42;
+                dashState = double.Parse(counter, cul);
+                while (dashState <= dashLimit) {
+                    separator = separator + "-";
+                    counter = (dashState = dashState + 1).ToString(cul);
                 }
 
-                path3 = "1";
+                copy = "1";
                 // Number of copies comes from the combo; a selection of "2" runs the body twice,
                 // asking to align paper before the second.
-                dl2 = double.Parse(__stampa_copie.Items[__stampa_copie.SelectedIndex].ToString(), cul);
-                dl3 = double.Parse(path3, cul);
-                while (dl3 <= dl2) {
-                    int am;
-                    if ((path3 == "" ? 0 : double.Parse(path3, cul)) > 1) {
-                        am = (int)System.Windows.Forms.MessageBox.Show("Allineare carta per copia successiva", "ordini", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                        path6 = am.ToString(cul);
+                copyLimit = double.Parse(__stampa_copie.Items[__stampa_copie.SelectedIndex].ToString(), cul);
+                copyState = double.Parse(copy, cul);
+                while (copyState <= copyLimit) {
+                    if ((copy == "" ? 0 : double.Parse(copy, cul)) > 1) {
+                        answer = ((int)System.Windows.Forms.MessageBox.Show("Allineare carta per copia successiva", "ordini", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
                         System.Windows.Forms.Application.DoEvents();
-                        if (this.LCompareEqual(path6, "7")) {
+                        if (this.LCompareEqual(answer, "7")) {
                             return "";
                         }
                     }
@@ -171,99 +168,94 @@ namespace Telnorel {
                     __stampa_serial.Output('\u001B'.ToString(cul) + "M" + '\u0001'.ToString(cul));
                     // Company name is cut to 30 characters so the tax number fits after it on the
                     // same line.
-                    path14 = this.Other.SubString(var__main_azraso, 0, 30);
-                    path14 = path14 + " " + var__main_azpiva;
-                    __stampa_serial.Output(path14 + path10);
+                    header = this.Other.SubString(var__main_azraso, 0, 30);
+                    header = header + " " + var__main_azpiva;
+                    __stampa_serial.Output(header + newline);
                     // A pause follows each line so the serial printer is not sent data faster than
                     // it prints.
                     __stampa_pausa();
-                    __stampa_serial.Output(var__main_azindi + path10);
+                    __stampa_serial.Output(var__main_azindi + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(var__main_azcit + "  " + var__main_azprov + path10);
+                    __stampa_serial.Output(var__main_azcit + "  " + var__main_azprov + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(path11 + path10);
+                    __stampa_serial.Output(separator + newline);
                     __stampa_pausa();
                     __stampa_serial.Output(__stampa_tipdoc.Items[__stampa_tipdoc.SelectedIndex].ToString() + " N. " + __stampa_ndoc.Text + "  ");
                     __stampa_pausa();
-                    __stampa_serial.Output("Del " + System.DateTime.Now.Day.ToString(cul) + "/" + System.DateTime.Now.Month.ToString(cul) + "/" + System.DateTime.Now.Year.ToString(cul) + path10);
+                    __stampa_serial.Output("Del " + System.DateTime.Now.Day.ToString(cul) + "/" + System.DateTime.Now.Month.ToString(cul) + "/" + System.DateTime.Now.Year.ToString(cul) + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(path11 + path10);
+                    __stampa_serial.Output(separator + newline);
                     __stampa_pausa();
-                    path14 = this.Other.SubString(__stampa_cocli.Text, 0, 30);
-                    path14 = path14 + " " + __stampa_piva.Text;
-                    __stampa_serial.Output(path14 + path10);
+                    header = this.Other.SubString(__stampa_cocli.Text, 0, 30);
+                    header = header + " " + __stampa_piva.Text;
+                    __stampa_serial.Output(header + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(__stampa_rasoc.Text + path10);
+                    __stampa_serial.Output(__stampa_rasoc.Text + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(__stampa_indir.Text + path10);
+                    __stampa_serial.Output(__stampa_indir.Text + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(__stampa_citta.Text + "  " + __stampa_prov.Text + path10);
+                    __stampa_serial.Output(__stampa_citta.Text + "  " + __stampa_prov.Text + newline);
                     __stampa_pausa();
-                    __stampa_serial.Output(path11 + path10);
+                    __stampa_serial.Output(separator + newline);
                     __stampa_pausa();
-                    path2 = "0";
-                    dl4 = __modif_table2.dataTable.DefaultView.Count - 1;
-                    dl5 = double.Parse(path2, cul);
-                    while (dl5 <= dl4) {
+                    row = "0";
+                    rowLimit = __modif_table2.dataTable.DefaultView.Count - 1;
+                    rowState = double.Parse(row, cul);
+                    while (rowState <= rowLimit) {
                         // Item fields are cut to 13, 8, 9 and 9 characters; with descriptions
                         // shown that gives lines of at most 42 characters, matching the separator
                         // width.
-                        path15 = this.Other.SubString((string)__modif_table2.GetCell("Barcode", (int)(path2 == "" ? 0 : double.Parse(path2, cul)), true), 0, 13);
-                        path7 = this.Other.SubString((string)__modif_table2.GetCell("Descrizione", (int)(path2 == "" ? 0 : double.Parse(path2, cul)), true), 0, 8);
-                        path9 = this.Other.SubString((string)__modif_table2.GetCell("Qta", (int)(path2 == "" ? 0 : double.Parse(path2, cul)), true), 0, 9);
-                        path12 = this.Other.SubString((string)__modif_table2.GetCell("Prezzo", (int)(path2 == "" ? 0 : double.Parse(path2, cul)), true), 0, 9);
+                        barcode = this.Other.SubString((string)__modif_table2.GetCell("Barcode", (int)(row == "" ? 0 : double.Parse(row, cul)), true), 0, 13);
+                        description = this.Other.SubString((string)__modif_table2.GetCell("Descrizione", (int)(row == "" ? 0 : double.Parse(row, cul)), true), 0, 8);
+                        quantity = this.Other.SubString((string)__modif_table2.GetCell("Qta", (int)(row == "" ? 0 : double.Parse(row, cul)), true), 0, 9);
+                        price = this.Other.SubString((string)__modif_table2.GetCell("Prezzo", (int)(row == "" ? 0 : double.Parse(row, cul)), true), 0, 9);
                         if (this.LCompareEqual(var__main_showdesc, "true")) {
-                            path5 = path15 + " " + path7 + " " + path9 + " " + path12;
+                            line = barcode + " " + description + " " + quantity + " " + price;
                         }
                         else {
                             // Without descriptions only barcode and quantity are printed,
                             // separated by ten spaces.
-                            path5 = path15 + "          " + path9;
+                            line = barcode + "          " + quantity;
                         }
 
-                        __stampa_serial.Output(path5 + path10);
+                        __stampa_serial.Output(line + newline);
                         __stampa_pausa();
-                        double ax = dl5 = dl5 + 1;
-                        path2 = ax.ToString(cul);
+                        row = (rowState = rowState + 1).ToString(cul);
                     }
 
-                    __stampa_serial.Output(path11 + path10);
+                    __stampa_serial.Output(separator + newline);
                     __stampa_pausa();
                     // Total labels are padded to 23 characters so the values line up in the same
                     // column.
-                    path1 = this.Other.SubString("                  P.zi ", 0, 23);
-                    path9 = this.Other.SubString(__stampa_totpezzi.Text, 0, 9);
-                    __stampa_serial.Output(path1 + path9 + path10);
+                    caption = this.Other.SubString("                  P.zi ", 0, 23);
+                    quantity = this.Other.SubString(__stampa_totpezzi.Text, 0, 9);
+                    __stampa_serial.Output(caption + quantity + newline);
                     __stampa_pausa();
                     if (this.LCompareEqual(var__main_showdesc, "true")) {
-                        path13 = this.Other.SubString("               Imp Eur ", 0, 23);
-                        path4 = this.Other.SubString(__stampa_totordine.Text, 0, 9);
-                        __stampa_serial.Output(path13 + path4 + path10);
-                        path1 = this.Other.SubString("               IVA Eur ", 0, 23);
-                        path9 = this.Other.SubString(__stampa_totiva.Text, 0, 9);
-                        __stampa_serial.Output(path1 + path9 + path10 + path10);
+                        label = this.Other.SubString("               Imp Eur ", 0, 23);
+                        amount = this.Other.SubString(__stampa_totordine.Text, 0, 9);
+                        __stampa_serial.Output(label + amount + newline);
+                        caption = this.Other.SubString("               IVA Eur ", 0, 23);
+                        quantity = this.Other.SubString(__stampa_totiva.Text, 0, 9);
+                        __stampa_serial.Output(caption + quantity + newline + newline);
                         __stampa_pausa();
-                        path13 = this.Other.SubString("               Tot Eur ", 0, 23);
-                        path4 = this.Other.SubString(__stampa_totlord.Text, 0, 9);
-                        __stampa_serial.Output(path13 + path4 + path10);
+                        label = this.Other.SubString("               Tot Eur ", 0, 23);
+                        amount = this.Other.SubString(__stampa_totlord.Text, 0, 9);
+                        __stampa_serial.Output(label + amount + newline);
                     }
 
                     __stampa_pausa();
-                    path16 = "1";
+                    counter = "1";
                     // Three blank lines after the totals feed the paper out past the tear edge.
-                    dl6 = 3;
-                    dl7 = double.Parse(path16, cul);
-                    while (dl7 <= dl6) {
-                        __stampa_serial.Output(path10);
+                    feedLimit = 3;
+                    feedState = double.Parse(counter, cul);
+                    while (feedState <= feedLimit) {
+                        __stampa_serial.Output(newline);
                         __stampa_pausa();
-                        double ay = dl7 = dl7 + 1;
-                        path16 = ay.ToString(cul);
+                        counter = (feedState = feedState + 1).ToString(cul);
                     }
 
-                    {
-                        double az = dl3 = dl3 + 1;
-                        path3 = az.ToString(cul);
-                    }
+                    copy = (copyState = copyState + 1).ToString(cul);
                 }
 
                 // The document is saved only after all copies print; an error earlier leaves it
@@ -273,12 +265,12 @@ namespace Telnorel {
             }
 
             catch (System.Exception ee) {
-                if (label1 > 0) {
+                if (resumeLevel > 0) {
                     lastError = ee;
-                    err__stampa_stampa40 = label1;
-                    // Array order must match the restore block at the top: index 0 is path4, 1
-                    // path1, 2 path3 and so on.
-                    localVars = new string [15] {path4, path1, path3, path2, path5, path6, path7, path9, path11, path12, path10, path13, path14, path15, path16};
+                    err__stampa_stampa40 = resumeLevel;
+                    // Array order must match the restore block at the top: index 0 is amount, 1
+                    // caption, 2 copy and so on.
+                    localVars = new string [15] {amount, caption, copy, row, line, answer, description, quantity, separator, price, newline, label, header, barcode, counter};
                     return __stampa_stampa40();
                 }
 
@@ -309,88 +301,87 @@ return "";
 
 string __stampa_salvadoc()
 {
-string a = "";
-string b = "";
-string c = "";
-string d = "";
-string e = "";
-string g = "";
-string i = "";
-string m = "";
-string n = "";
-string o = "";
-string p = "";
-string q = "";
+string amount = "";
+string caption = "";
+string header = "";
+string row = "";
+string line = "";
+string description = "";
+string quantity = "";
+string separator = "";
+string price = "";
+string label = "";
+string barcode = "";
+string counter = "";
 // Writes the order on the stamp form to a text file named <prefix><doc type>-<doc no>-<order
 // no>.txt, with false meaning any earlier file of that name is overwritten. When the progressive
 // numbering is on and the number shown is still the one proposed, it then saves that number and
 // renames the raw order file.
-double r,s,t,u;
-string w;
+double dashLimit,dashState,rowLimit,rowState;
 try {
 	htStreams.Add("_stampa_c1",new CStreamWriter(System.IO.Path.Combine(b4pdir,var__main_pathfile + __stampa_tipdoc.Items[__stampa_tipdoc.SelectedIndex].ToString() + "-" + __stampa_ndoc.Text + "-" + __stampa_nordine.Text + ".txt"),false,System.Text.Encoding.UTF8));
-	q = "1";
-	r = 60;
-	s = double.Parse(q,cul);
+	counter = "1";
+	dashLimit = 60;
+	dashState = double.Parse(counter,cul);
 	// Builds a separator of 60 dashes. The counter runs from 1 to 60 inclusive.
-	while (s<=r) {
-		m = m + "-";
-		q=(s=s+1).ToString(cul);
+	while (dashState<=dashLimit) {
+		separator = separator + "-";
+		counter=(dashState=dashState+1).ToString(cul);
 	}
 	// Company name is cut to 48 characters so that the VAT number after it stays on one line.
-	c = Other.SubString(var__main_azraso,0,48);
-	c = c + " " + var__main_azpiva;
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(c);
+	header = Other.SubString(var__main_azraso,0,48);
+	header = header + " " + var__main_azpiva;
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(header);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(var__main_azindi);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(var__main_azcit + "  " + var__main_azprov);
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(m);
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(separator);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(__stampa_tipdoc.Items[__stampa_tipdoc.SelectedIndex].ToString() + " N. " + __stampa_ndoc.Text + "  Del "+System.DateTime.Now.Day.ToString(cul)+"/"+System.DateTime.Now.Month.ToString(cul)+"/"+System.DateTime.Now.Year.ToString(cul));
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(m);
-	c = Other.SubString(__stampa_cocli.Text,0,48);
-	c = c + " " + __stampa_piva.Text;
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(c);
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(separator);
+	header = Other.SubString(__stampa_cocli.Text,0,48);
+	header = header + " " + __stampa_piva.Text;
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(header);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(__stampa_rasoc.Text);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(__stampa_indir.Text);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(__stampa_citta.Text + "  " + __stampa_prov.Text);
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(m);
-	d = "0";
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(separator);
+	row = "0";
 	// Rows are read through DefaultView, so the file follows the grid's current sort and filter.
-	// With an empty view t is -1 and no item lines are written.
-	t = __modif_table2.dataTable.DefaultView.Count-1;
-	u = double.Parse(d,cul);
-	while (u<=t) {
+	// With an empty view rowLimit is -1 and no item lines are written.
+	rowLimit = __modif_table2.dataTable.DefaultView.Count-1;
+	rowState = double.Parse(row,cul);
+	while (rowState<=rowLimit) {
 		// Fields are cut to fixed widths (13, 15, 9, 9, 9) to keep the columns aligned on the
 		// printed page. Longer values lose their tail.
-		p = Other.SubString((string)__modif_table2.GetCell("Barcode",(int)(d=="" ? 0d : double.Parse(d,cul)),true),0,13);
-		g = Other.SubString((string)__modif_table2.GetCell("Descrizione",(int)(d=="" ? 0d : double.Parse(d,cul)),true),0,15);
-		i = Other.SubString((string)__modif_table2.GetCell("Qta",(int)(d=="" ? 0d : double.Parse(d,cul)),true),0,9);
-		n = Other.SubString((string)__modif_table2.GetCell("Prezzo",(int)(d=="" ? 0d : double.Parse(d,cul)),true),0,9);
-		a = Other.SubString((string)__modif_table2.GetCell("Totale",(int)(d=="" ? 0d : double.Parse(d,cul)),true),0,9);
+		barcode = Other.SubString((string)__modif_table2.GetCell("Barcode",(int)(row=="" ? 0d : double.Parse(row,cul)),true),0,13);
+		description = Other.SubString((string)__modif_table2.GetCell("Descrizione",(int)(row=="" ? 0d : double.Parse(row,cul)),true),0,15);
+		quantity = Other.SubString((string)__modif_table2.GetCell("Qta",(int)(row=="" ? 0d : double.Parse(row,cul)),true),0,9);
+		price = Other.SubString((string)__modif_table2.GetCell("Prezzo",(int)(row=="" ? 0d : double.Parse(row,cul)),true),0,9);
+		amount = Other.SubString((string)__modif_table2.GetCell("Totale",(int)(row=="" ? 0d : double.Parse(row,cul)),true),0,9);
 		if (LCompareEqual(var__main_showdesc,"true")) {
-			e = p + " " + g + " " + i + " " + n + " " + a;
+			line = barcode + " " + description + " " + quantity + " " + price + " " + amount;
 		}
 		else {
 			// When descriptions are off, only barcode and quantity are written. The nine spaces
 			// stand in for the description's width.
-			e = p + "         " + i;
+			line = barcode + "         " + quantity;
 		}
-		((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(e);
-		d=(u=u+1).ToString(cul);
+		((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(line);
+		row=(rowState=rowState+1).ToString(cul);
 	}
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(m);
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(separator);
 	// Label widths of 30 and 11 place the totals under the quantity and total columns of the item
 	// lines.
-	b = Other.SubString("                        P.zi ",0,30);
-	i = Other.SubString(__stampa_totpezzi.Text,0,9);
-	o = Other.SubString("   Imp Eur ",0,11);
-	a = Other.SubString(__stampa_totordine.Text,0,9);
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(b + i + o + a);
+	caption = Other.SubString("                        P.zi ",0,30);
+	quantity = Other.SubString(__stampa_totpezzi.Text,0,9);
+	label = Other.SubString("   Imp Eur ",0,11);
+	amount = Other.SubString(__stampa_totordine.Text,0,9);
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(caption + quantity + label + amount);
 	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine("");
-	b = Other.SubString("                     IVA Eur ",0,30);
-	i = Other.SubString(__stampa_totiva.Text,0,9);
-	o = Other.SubString("   Tot Eur ",0,11);
-	a = Other.SubString(__stampa_totlord.Text,0,9);
-	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(b + i + o + a);
+	caption = Other.SubString("                     IVA Eur ",0,30);
+	quantity = Other.SubString(__stampa_totiva.Text,0,9);
+	label = Other.SubString("   Tot Eur ",0,11);
+	amount = Other.SubString(__stampa_totlord.Text,0,9);
+	((System.IO.StreamWriter)htStreams["_stampa_c1"]).WriteLine(caption + quantity + label + amount);
 	// The document stream must be closed and removed from htStreams before the key "_stampa_c1" is
 	// added again below. Adding a key that is already present throws.
 	if (htStreams.Contains("_stampa_c1")) { ((IStream)htStreams["_stampa_c1"]).Close(); htStreams.Remove("_stampa_c1"); System.GC.Collect();}
@@ -412,13 +403,13 @@ try {
 		// form is shown.
 		var__stampa_flagi = "1";
 	}
-	w = "";
+	return "";
 }
 catch (Exception gvVar1) {
 if (htStreams.Contains("_stampa_c1")) { ((IStream)htStreams["_stampa_c1"]).Close(); htStreams.Remove("_stampa_c1"); System.GC.Collect();}
 ShowError(gvVar1,"__stampa_salvadoc");
-w = "";
-}return w;
+return "";
+}
 }
 
 /// <summary>
@@ -568,7 +559,7 @@ return p;
 			string header = "";
 			string barcode = "";
 			string counter = "";
-			int RESUMELEVEL8100 = 0;
+			int resumeLevel = 0;
 			double dashLimit;
 			double dashState;
 			double copyLimit;
@@ -627,7 +618,7 @@ return p;
 					// = 1. The saved locals are restored, the print block is skipped, and the code
 					// falls to the communication-error path below. An exception before this point
 					// goes to ShowError instead.
-					RESUMELEVEL8100 = 1;
+					resumeLevel = 1;
 					newline = '\r'.ToString (cul) + '\n'.ToString (cul);
 					counter = "1";
 					// Builds a 60-dash rule. The loop runs for 1..60 inclusive. The item lines and
@@ -774,10 +765,10 @@ return p;
 				return "";
 			} catch (Exception e)
 				{
-					if (RESUMELEVEL8100 > 0)
+					if (resumeLevel > 0)
 					{
 						lastError = e;
-						err__stampa_stampa60 = RESUMELEVEL8100;
+						err__stampa_stampa60 = resumeLevel;
 						// This order must match the restore order at the top of the method, index
 						// 0 = amount through 14 = counter.
 						localVars = new string[] {amount,caption,copy,row,line,answer,description,quantity,separator,price,newline,label,header,barcode,counter};
