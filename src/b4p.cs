@@ -248,7 +248,7 @@ namespace Telnorel {
 
 /// <summary>
 /// The err__ fields hold per-sub error state for the subs they are named after; their code is not
-/// part of this partial class.
+/// in this file but in the file of their form.
 /// </summary>
 private int err__ordine_btnfilter_click;
 

@@ -274,17 +274,17 @@ namespace Telnorel {
         }
 
 private string __modif_esci_click() {
-string var__esc_flag = "";
+string var__risposta = "";
 try {
 // An empty order asks only whether to leave; a non-empty one asks whether to conclude it. Result 7
 // is the No answer of the YesNo box.
 if(__modif_table2.dataTable.DefaultView.Count.ToString(cul) == "0") {
-var__esc_flag = ((int)System.Windows.Forms.MessageBox.Show("Abbandonare ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
-if(LCompareEqual(var__esc_flag,"7"))	 return "";
+var__risposta = ((int)System.Windows.Forms.MessageBox.Show("Abbandonare ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+if(LCompareEqual(var__risposta,"7"))	 return "";
 }
 if(__modif_table2.dataTable.DefaultView.Count > 0) {
-var__esc_flag = ((int)System.Windows.Forms.MessageBox.Show("Concludere l'ordine  ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
-if(LCompareEqual(var__esc_flag,"7"))	 return "";
+var__risposta = ((int)System.Windows.Forms.MessageBox.Show("Concludere l'ordine  ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+if(LCompareEqual(var__risposta,"7"))	 return "";
 }
 inputPanel.Enabled = bool.Parse("false".ToLower(cul));
 // The customer header is appended as the last row before saving, so the saved order file carries

@@ -615,17 +615,17 @@ namespace Telnorel {
         }
 
 private string __ordine_annullaord_click() {
-string var__ann_message = "";
+string var__risposta = "";
 try {
 // Same two-step question as on exit from editing, but here both tables are discarded and nothing
 // is saved.
 if(__ordine_table2.dataTable.DefaultView.Count.ToString(cul) == "0") {
-var__ann_message = ((int)System.Windows.Forms.MessageBox.Show("Abbandonare ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
-if(LCompareEqual(var__ann_message,"7"))	 return "";
+var__risposta = ((int)System.Windows.Forms.MessageBox.Show("Abbandonare ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+if(LCompareEqual(var__risposta,"7"))	 return "";
 }
 if(__ordine_table2.dataTable.DefaultView.Count > 0) {
-var__ann_message = ((int)System.Windows.Forms.MessageBox.Show("Annulare l'acquisizione ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
-if(LCompareEqual(var__ann_message,"7"))	 return "";
+var__risposta = ((int)System.Windows.Forms.MessageBox.Show("Annulare l'acquisizione ?",@"Inventory",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+if(LCompareEqual(var__risposta,"7"))	 return "";
 }
 __ordine_panel3.Visible = bool.Parse("false".ToLower(cul));
 inputPanel.Enabled = bool.Parse("false".ToLower(cul));

@@ -394,14 +394,14 @@ return "";
 }}
 
 private string __stampao_uscita_click() {
-string var__stam_flag = "";
+string var__risposta = "";
 try {
 // The warning appears only after the document was saved and the order file archived, because from
 // then on it can no longer be reprinted.
 if(LCompareEqual(var__stampao_flagi,"1")) {
-var__stam_flag = ((int)System.Windows.Forms.MessageBox.Show("Uscendo ora non sara piu possibile ristampare questo file !!  Uscire ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+var__risposta = ((int)System.Windows.Forms.MessageBox.Show("Uscendo ora non sara piu possibile ristampare questo file !!  Uscire ?",@"ordini",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 System.Windows.Forms.Application.DoEvents();
-if(LCompareEqual(var__stam_flag,"7"))	 return "";
+if(LCompareEqual(var__risposta,"7"))	 return "";
 System.Windows.Forms.Application.DoEvents();
 }
 __ordine_table1.dataTable.Clear();
